@@ -1,0 +1,21 @@
+using System;
+
+
+namespace BravaNor.Framework.Assertion.Xml
+{
+    class DecimalElementIsGreaterOrEqualAssertion : DecimalElementInRangeAssertionBase
+    {
+        public override DecimalRangeChecker GetDecimalElementRangeChecker()
+        {
+            return new DecimalRangeChecker(DecimalRangeCheckerPool.DecimalIsGreaterOrEqual);
+        }
+
+        public override string ConvertExpectedToInterval(object expected)
+        {
+            // For example, 7 becomes "[7,max)". DecimalIsGreaterOrEqual reads only the low bound.
+            string formatStr = "[{0},{1})";
+            string intervalStr = String.Format(formatStr, expected.ToString(), "max");
+            return intervalStr;
+        }
+    }
+}

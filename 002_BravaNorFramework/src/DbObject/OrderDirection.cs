@@ -1,0 +1,14 @@
+using System.Reflection;
+
+namespace BravaNor.Framework.DbObject
+{
+    [Obfuscation]
+    internal enum OrderDirection
+    {
+        /// <summary>
+        /// Sort direction for records.
+        /// </summary>
+        Ascending,
+        Descending
+    }
+}

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using Npgsql;
+using NpgsqlTypes;
+using Devart.Data.Oracle;
+
+namespace BravaNor.Framework.Driver.FieldPersistence
+{
+    /// <summary>
+    /// Maps Npgsql types to text and numbers. Type codes are NpgsqlDbType values cast to int.
+    /// </summary>
+    internal class PostgresqlFieldPersistence : IFieldPersistence
+    {
+        #region IFieldPersistence Members
+
+        public List<int> ListSupportedScalarDataType
+        {
+            get
+            {
+                // Varchar appears twice. Contains still works with the duplicate, but Count is one
+                // higher than the number of distinct types.
+                return new List<int>
+                {
+                      (int)NpgsqlDbType.Bigint,
+                      (int)NpgsqlDbType.Boolean,
+                      (int)NpgsqlDbType.Char,
+                      (int)NpgsqlDbType.Date,
+                      (int)NpgsqlDbType.Double,
+                      (int)NpgsqlDbType.Integer,
+                      (int)NpgsqlDbType.Money,
+                      (int)NpgsqlDbType.Numeric,
+                      (int)NpgsqlDbType.Real,
+                      (int)NpgsqlDbType.Smallint,
+                      (int)NpgsqlDbType.Text,
+                      (int)NpgsqlDbType.Time,
+                      (int)NpgsqlDbType.Timestamp,
+                      (int)NpgsqlDbType.Varchar,
+                      (int)NpgsqlDbType.Inet,
+                      (int)NpgsqlDbType.Bit,
+                      (int)NpgsqlDbType.TimestampTZ,
+                      (int)NpgsqlDbType.Uuid,
+                      (int)NpgsqlDbType.Interval,
+                      (int)NpgsqlDbType.TimeTZ,
+                      (int)NpgsqlDbType.Name,
+                      (int)NpgsqlDbType.Varchar
+                };
+            }
+        }
+
+        public List<int> ListSupportedRecordsetDataType
+        {
+            get { return new List<int> { (int)NpgsqlDbType.Refcursor }; }
+        }
+
+        public string ConvertToString(object value, int valueType)
+        {
+            NpgsqlDbType ot = (NpgsqlDbType)valueType;
+            const string strExceptionMsg = "{0} type is not supported.";
+            string strArgumentTypeName = string.Format(strExceptionMsg, ot.ToString());
+
+            // Refcursor and any unlisted type throw here, before the switch runs.
+            if (!ListSupportedScalarDataType.Contains(valueType))
+            {
+                throw new NotSupportedException(strArgumentTypeName);
+            }
+
+            switch (ot)
+            {
+                case NpgsqlDbType.Bigint:
+                case NpgsqlDbType.Boolean:
+                case NpgsqlDbType.Char:
+                case NpgsqlDbType.Date:
+                case NpgsqlDbType.Double:
+                case NpgsqlDbType.Integer:
+                case NpgsqlDbType.Money:
+                case NpgsqlDbType.Numeric:
+                case NpgsqlDbType.Real:
+                case NpgsqlDbType.Smallint:
+                case NpgsqlDbType.Text:
+                case NpgsqlDbType.Time:
+                case NpgsqlDbType.Timestamp:
+                case NpgsqlDbType.Varchar:
+                case NpgsqlDbType.Inet:
+                case NpgsqlDbType.Bit:
+                case NpgsqlDbType.TimestampTZ:
+                case NpgsqlDbType.Uuid:
+                case NpgsqlDbType.Interval:
+                case NpgsqlDbType.TimeTZ:
+                case NpgsqlDbType.Name:
+                    return FieldPersistenceHelper.SafeConvertToString(value);
+                default:
+                    throw new NotSupportedException(strArgumentTypeName);
+            }
+        }
+
+        /// <summary>
+        /// Interval is listed as numeric here, so an interval's text form must parse as a decimal,
+        /// otherwise Convert.ToDecimal throws FormatException.
+        /// </summary>
+        public decimal RestoreStringToDecimal(string valueStr, int valueType)
+        {
+            NpgsqlDbType ot = (NpgsqlDbType)valueType;
+
+            switch (ot)
+            {
+                case NpgsqlDbType.Bigint:
+                case NpgsqlDbType.Double:
+                case NpgsqlDbType.Integer:
+                case NpgsqlDbType.Money:
+                case NpgsqlDbType.Numeric:
+                case NpgsqlDbType.Real:
+                case NpgsqlDbType.Smallint:
+                case NpgsqlDbType.Interval:
+                    // Parses with the current culture, the same as the Oracle version.
+                    return Convert.ToDecimal(valueStr);
+                default:
+                    throw new NotSupportedException(string.Format("{0} type is not supported.", ot.ToString()));
+            }
+        }
+
+        public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)
+        {
+            NpgsqlDbType ot = (NpgsqlDbType)valueType;
+
+            switch (ot)
+            {
+                case NpgsqlDbType.Bigint:
+                case NpgsqlDbType.Double:
+                case NpgsqlDbType.Integer:
+                case NpgsqlDbType.Money:
+                case NpgsqlDbType.Numeric:
+                case NpgsqlDbType.Real:
+                case NpgsqlDbType.Smallint:
+                case NpgsqlDbType.Interval:
+                    // Parses through the Devart OracleNumber even for PostgreSQL, so wide numeric
+                    // values can be compared in one type across both databases.
+                    return Devart.Data.Oracle.OracleNumber.Parse(valueStr);
+                default:
+                    throw new NotSupportedException(string.Format("{0} type is not supported.", ot.ToString()));
+            }
+        }
+
+        /// <summary>
+        /// The reader must be an NpgsqlDataReader. The code comes straight from Npgsql, so unlike
+        /// the Oracle version there is no -1 fallback.
+        /// </summary>
+        public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
+        {
+            NpgsqlDataReader odr = (NpgsqlDataReader)(object)dataReader;
+            return (int)odr.GetFieldNpgsqlDbType(columnIndex);
+        }
+
+
+        public int GetSpecificDbType(DbParameter dbParam)
+        {
+            NpgsqlDbType specificDbType = ((NpgsqlParameter)(object)dbParam).NpgsqlDbType;
+            return (int)(specificDbType);
+        }
+
+        public int NumberTypeWhenParseLiteral { get { return (int)NpgsqlDbType.Numeric; } }
+
+        public bool IsStringType(int valueType)
+        {
+            bool isStringTye = false;
+            NpgsqlDbType ot = (NpgsqlDbType)valueType;
+            switch (ot)
+            {
+                case NpgsqlDbType.Char:
+                case NpgsqlDbType.Text:
+                case NpgsqlDbType.Varchar:
+                case NpgsqlDbType.Name:
+                    isStringTye = true;
+                    break;
+                default:
+                    isStringTye = false;
+                    break;
+            }
+            return isStringTye;
+        }
+        #endregion
+    }
+}

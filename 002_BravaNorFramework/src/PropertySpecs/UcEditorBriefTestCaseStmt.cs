@@ -1,0 +1,9 @@
+using BravaNor.Framework.CaseFile;
+using BravaNor.Framework.DbObject;
+
+namespace BravaNor.Framework.PropertySpecs
+{
+    internal class UcEditorBriefTestCaseStmt
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System.Reflection;
+
+namespace BravaNor.Framework.TestEngine
+{
+    [Obfuscation]
+    public enum CaseRunPhase
+    {
+        /// <summary>
+        /// Phases listed in the order a case runs through them.
+        /// </summary>
+        Initial,
+        Setup,
+        Execution,
+        FetchData,
+        Assertion,
+        Teardown,
+        Export,
+        Finished
+    }
+}

@@ -1,0 +1,16 @@
+using System.Reflection;
+
+namespace BravaNor.Framework.TestEngine
+{
+    [Obfuscation]
+    public enum CaseTestState
+    {
+        NotRun,
+        Successful,
+        Failed,
+        /// <summary>
+        /// The outcome when a case neither clearly passed nor failed.
+        /// </summary>
+        Uncertain
+    }
+}

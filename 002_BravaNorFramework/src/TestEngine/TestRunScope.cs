@@ -1,0 +1,16 @@
+using System.Reflection;
+
+namespace BravaNor.Framework.TestEngine
+{
+    [Obfuscation]
+    public enum TestRunScope
+    {
+        /// <summary>
+        /// Which kinds of case to run.
+        /// </summary>
+        None,
+        PerfTest,
+        UnitTest,
+        All
+    }
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Management;
+using System.Net;
+using System.Reflection;
+using EasyWMI.Models.root.CIMV2;
+
+namespace EasyWMI.Controllers.root.CIMV2
+{
+    /// <summary>
+    /// Reads every instance of the Win32_LogicalDiskToPartition class and copies each one into a
+    /// model object.
+    /// </summary>
+    public class LogicalDiskToPartition : WMIBase, EasyWMI.Interfaces.IWDObject<Win32_LogicalDiskToPartition>
+    {
+        public LogicalDiskToPartition()
+        {
+        }
+
+        public LogicalDiskToPartition(string ComputerName) : base(ComputerName)
+        {
+        }
+
+        public LogicalDiskToPartition(IPAddress IPAddress) : base(IPAddress)
+        {
+        }
+
+        public LogicalDiskToPartition(string Username, string Password, string ComputerName) : base(Username, Password, ComputerName)
+        {
+        }
+
+        public LogicalDiskToPartition(string Username, string Password, IPAddress IPAddress) : base(Username, Password, IPAddress)
+        {
+        }
+
+        /// <summary>
+        /// Returns an empty list on query failure. Properties that fail to copy are logged to debug
+        /// output and skipped.
+        /// </summary>
+        public IList<Win32_LogicalDiskToPartition> SelectAll()
+        {
+            ManagementObjectCollection Collection = null;
+            IList<Win32_LogicalDiskToPartition> Result = new List<Win32_LogicalDiskToPartition>();
+
+            try
+            {
+                Collection = GetObjectCollection("Win32_LogicalDiskToPartition");
+            }
+            catch (Exception ex)
+            {
+                Debug.WriteLine(ex.Message);
+            }
+
+            // A failed query leaves Collection null, and that case returns the empty list.
+            if (Collection == null)
+                return Result;
+
+            int y = 0;
+            ManagementObjectCollection.ManagementObjectEnumerator obj_enumerator = Collection.GetEnumerator();
+
+            // The enumerator is advanced by hand, so each iteration must call MoveNext exactly
+            // once.
+            for (int i = 0; i < Collection.Count; i++)
+            {
+                Win32_LogicalDiskToPartition object_model = new Win32_LogicalDiskToPartition();
+                obj_enumerator.MoveNext();
+                ManagementObject wmi_object = (ManagementObject)obj_enumerator.Current;
+                PropertyDataCollection properties = wmi_object.Properties;
+
+                if (properties != null)
+                {
+                    PropertyInfo obj_property = null;
+                    PropertyDataCollection.PropertyDataEnumerator property_enumerator = properties.GetEnumerator();
+                    y = 0;
+                    while (y < properties.Count)
+                    {
+                        obj_property = null;
+                        PropertyData property_data = null;
+
+                        try
+                        {
+                            property_enumerator.MoveNext();
+                            property_data = property_enumerator.Current;
+                            // A WMI property with no matching model property gives null and is
+                            // skipped.
+                            obj_property = typeof(Win32_LogicalDiskToPartition).GetProperty(property_data.Name);
+                        }
+                        catch (Exception ex)
+                        {
+                            Debug.WriteLine(ex.Message);
+                        }
+
+                        try
+                        {
+                            // Null values are skipped, so the model keeps its default for that
+                            // property.
+                            if (obj_property != null && property_data.Value != null)
+                            {
+                                obj_property.SetValue(object_model, property_data.Value, null);
+                                // MyPath is set only when at least one value is copied, so an
+                                // instance with none copied keeps MyPath unset.
+                                PropertyInfo obj_property_mypath = typeof(Win32_LogicalDiskToPartition).GetProperty("MyPath");
+                                obj_property_mypath.SetValue(object_model, wmi_object.Path.ToString(), null);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            Debug.WriteLine(ex.Message);
+                        }
+                        y++;
+                    }
+                }
+
+                Result.Add(object_model);
+            }
+            return Result;
+        }
+    }
+}
