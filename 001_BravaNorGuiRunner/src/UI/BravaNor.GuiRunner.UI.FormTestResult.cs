@@ -42,7 +42,7 @@ namespace BravaNor.GuiRunner.UI
 		{
 			// Character code 27 is Escape. KeyPreview lets the form see it before the text box,
 			// and Handled stops it going further.
-			if (Convert.ToByte(e.KeyChar) == 27)
+			if (e.KeyChar == (char)27)
 			{
 				e.Handled = true;
 				Close();
@@ -57,7 +57,7 @@ namespace BravaNor.GuiRunner.UI
 		}
 		private void InitializeComponent()
 		{
-			var resources = new System.ComponentModel.ComponentResourceManager(typeof(FormTestResult));
+			var resources = new BravaNor.GuiRunner.Properties.FormResources(typeof(FormTestResult));
 			this.richTextBox1 = new System.Windows.Forms.RichTextBox();
 			this.SuspendLayout();
 			//

@@ -1172,7 +1172,7 @@ namespace BravaNor.GuiRunner.UI
         /// </summary>
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(FormDiff));
+            FormResources resources = new FormResources(typeof(FormDiff));
             this.toolStrip_SetStyleDiff = new ToolStrip();
             this.toolStripLabel1 = new ToolStripLabel();
             this.toolStripComboBoxDiffFormat = new ToolStripComboBox();

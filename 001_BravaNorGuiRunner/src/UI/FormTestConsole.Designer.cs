@@ -43,7 +43,7 @@ namespace BravaNor.GuiRunner.UI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormTestConsole));
+            BravaNor.GuiRunner.Properties.FormResources resources = new BravaNor.GuiRunner.Properties.FormResources(typeof(FormTestConsole));
             this.exportFlagImageList = new System.Windows.Forms.ImageList(this.components);
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -224,7 +224,7 @@ namespace BravaNor.GuiRunner.UI
             // 
             // exportFlagImageList
             // 
-            this.exportFlagImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("exportFlagImageList.ImageStream")));
+            this.exportFlagImageList.Images.AddRange(resources.GetImageListImages("exportFlagImageList"));
             this.exportFlagImageList.TransparentColor = System.Drawing.Color.Magenta;
             this.exportFlagImageList.Images.SetKeyName(0, "Flag_green.bmp");
             this.exportFlagImageList.Images.SetKeyName(1, "XMLFile.bmp");
@@ -497,7 +497,7 @@ namespace BravaNor.GuiRunner.UI
             // 
             // testStateImages
             // 
-            this.testStateImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("testStateImages.ImageStream")));
+            this.testStateImages.Images.AddRange(resources.GetImageListImages("testStateImages"));
             this.testStateImages.TransparentColor = System.Drawing.Color.White;
             this.testStateImages.Images.SetKeyName(0, "");
             this.testStateImages.Images.SetKeyName(1, "");
@@ -1242,7 +1242,7 @@ namespace BravaNor.GuiRunner.UI
             // 
             // caseFileObjectImageList
             // 
-            this.caseFileObjectImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("caseFileObjectImageList.ImageStream")));
+            this.caseFileObjectImageList.Images.AddRange(resources.GetImageListImages("caseFileObjectImageList"));
             this.caseFileObjectImageList.TransparentColor = System.Drawing.Color.Magenta;
             this.caseFileObjectImageList.Images.SetKeyName(0, "Control_DataConnector.bmp");
             this.caseFileObjectImageList.Images.SetKeyName(1, "Webcontrol_Objectdatasrc.bmp");

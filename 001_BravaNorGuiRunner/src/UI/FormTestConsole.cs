@@ -69,8 +69,7 @@ namespace BravaNor.GuiRunner.UI
             //clear overflow
             while (Properties.Settings.Default.RecentTestCaseFiles.Count > Max_Saved_TestFile_Count)
             {
-                Properties.Settings.Default.RecentTestCaseFiles.RemoveAt(
-                    Properties.Settings.Default.RecentTestCaseFiles.Count - 1);
+                Properties.Settings.Default.RecentTestCaseFiles.RemoveAt(0);
             }
             Properties.Settings.Default.Save();
 
@@ -516,7 +515,11 @@ namespace BravaNor.GuiRunner.UI
 
         private void objectInpectorComboBox2_MouseWheel(object sender, MouseEventArgs e)
         {
-            ((HandledMouseEventArgs)(e)).Handled = true;
+            HandledMouseEventArgs handledArgs = e as HandledMouseEventArgs;
+            if (handledArgs != null)
+            {
+                handledArgs.Handled = true;
+            }
         }
 
         private void FormTestConsole_DragEnter(object sender, DragEventArgs e)
@@ -550,7 +553,7 @@ namespace BravaNor.GuiRunner.UI
         private void FormTestConsole_Load(object sender, EventArgs e)
         {
             // This puts the buttons and status into their idle state before any file is loaded.
-            // The startup file is run with AutoRunScope only if it loaded.
+            // The startup file is run with AutoRunScope only if it loaded and a scope was given.
             this.FinalizeTestStatus(false);
             this.LoadRecentTestCaseFiles();
             if (!string.IsNullOrEmpty(this.StartupTestcaseFile))
@@ -558,7 +561,7 @@ namespace BravaNor.GuiRunner.UI
                 this.toolStripComboBoxTestcaseFile.Text = this.StartupTestcaseFile;
                 string testCaseFile = this.toolStripComboBoxTestcaseFile.Text;
                 bool isReloadSucceeded = this.ReloadTestcaseFile(testCaseFile);
-                if (isReloadSucceeded)
+                if (isReloadSucceeded && AutoRunScope != TestRunScope.None)
                 {
                     RunCaseFileWithLog(AutoRunScope);
                 }
@@ -978,8 +981,27 @@ namespace BravaNor.GuiRunner.UI
         private void RunCase(object obj)
         {
             TestRunnerParam param = (TestRunnerParam)obj;
-            param.TestRunner.Run(param.RunType, param.StatusNotifier);
-            m_TestReport.EndTestCase(param.TestRunner);
+            try
+            {
+                param.TestRunner.Run(param.RunType, param.StatusNotifier);
+                m_TestReport.EndTestCase(param.TestRunner);
+            }
+            catch (Exception error)
+            {
+                // An error of one case is shown in the output and the next case runs, so the
+                // run always ends in FinalizeTestStatus.
+                this.AppendOutputText(param.TestRunner.CaseName + ": " + error.Message + Environment.NewLine);
+            }
+        }
+
+        private void AppendOutputText(string text)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<string>(AppendOutputText), text);
+                return;
+            }
+            this.outputRichTextBox.AppendText(text);
         }
 
         private void ExecuteTests(Action action)

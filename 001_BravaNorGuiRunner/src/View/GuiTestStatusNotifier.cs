@@ -72,6 +72,12 @@ namespace BravaNor.GuiRunner.View
 
         private void RepaintGrid(TestCaseStatusNotifyEventArgs arg)
         {
+            // The bound items repaint the grid, so they are changed on the grid's thread.
+            if (this.m_GridView.InvokeRequired)
+            {
+                this.m_GridView.Invoke(new Action<TestCaseStatusNotifyEventArgs>(RepaintGrid), arg);
+                return;
+            }
             // This flag must match the grid's bound item type, or the lookup cast fails.
             if (this.m_IsPerfGrid)
             {
@@ -107,7 +113,6 @@ namespace BravaNor.GuiRunner.View
             string msg = string.Format(fmt, this.TestRunner.CaseName, arg.ToString());
             this.AppendText(msg + Environment.NewLine);
 
-            // The grid is changed on the calling thread without marshalling.
             RepaintGrid(arg);
         }
 
