@@ -17,6 +17,16 @@ namespace BravaNor.GuiRunner.Properties
             }
         }
 
+        /// <summary>
+        /// Mono writes a collection that was changed in place only once it has been set, so the
+        /// list is set again before it is saved.
+        /// </summary>
+        public override void Save()
+        {
+            this.RecentTestCaseFiles = this.RecentTestCaseFiles;
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />")]
         public global::System.Collections.Specialized.StringCollection RecentTestCaseFiles
