@@ -305,9 +305,9 @@ namespace EasyWMIDemo
                     // CurrentClockSpeed is printed as a bare number with no unit.
                     Console.WriteLine("    Clock:\t\t" + cpu.CurrentClockSpeed.ToString());
                     Console.WriteLine("    Caption:\t\t" + cpu.Caption);
-                    // ProcessorType is passed to GetCPUFamily, which maps numeric codes to family
-                    // names.
-                    Console.WriteLine("    Family:\t\t" + GetCPUFamily(cpu.ProcessorType));
+                    // Family is passed to GetCPUFamily, which maps Win32_Processor family codes to
+                    // family names.
+                    Console.WriteLine("    Family:\t\t" + GetCPUFamily(cpu.Family));
                     Console.WriteLine("    Manufacturer:\t" + cpu.Manufacturer);
                     Console.WriteLine("    Num Cores:\t\t" + cpu.NumberOfCores.ToString());
                     Console.WriteLine("    Status:\t\t" + cpu.Status);

@@ -1,0 +1,97 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Management;
+using EasyWMI.Models.root.CIMV2;
+using EasyWMI.Interfaces;
+using System.Reflection;
+using System.Net;
+
+namespace EasyWMI.Controllers.root.CIMV2
+{
+	/// <summary>
+	/// Wraps the WMI class Win32_ComputerSystem; connection target and credentials come from the
+	/// constructor chosen.
+	/// </summary>
+	public class ComputerSystem : WMIBase, IWDObject<Win32_ComputerSystem>
+	{
+		public ComputerSystem() : base() { }
+		public ComputerSystem(string ComputerName) : base(ComputerName) { } 
+		public ComputerSystem(System.Net.IPAddress IPAddress) : base(IPAddress) { } 
+		public ComputerSystem(string Username, string Password, string ComputerName) : base(Username, Password, ComputerName) { } 
+		public ComputerSystem(string Username, string Password, System.Net.IPAddress IPAddress) : base(Username, Password, IPAddress) { } 
+		
+		public IList<Win32_ComputerSystem> SelectAll()
+		{
+			ManagementObjectCollection managementObjectCollection = null;
+			IList<Win32_ComputerSystem> list = new List<Win32_ComputerSystem>();
+			try
+			{
+				// Errors from the query are swallowed and logged to debug output; the method then
+				// returns an empty list.
+				managementObjectCollection = base.GetObjectCollection("Win32_ComputerSystem");
+			}
+			catch (Exception exception)
+			{
+				Debug.WriteLine(exception.Message);
+			}
+			if (managementObjectCollection == null)
+			{
+				return list;
+			}
+			int num = 0;
+			ManagementObjectCollection.ManagementObjectEnumerator objectEnumerator = managementObjectCollection.GetEnumerator();
+			// The loop trusts Count and calls MoveNext without checking its result, keeping the
+			// enumerator in step with i.
+			for (int i = 0; i < managementObjectCollection.Count; i++)
+			{
+				Win32_ComputerSystem win32_ComputerSystem = new Win32_ComputerSystem();
+				objectEnumerator.MoveNext();
+				ManagementObject objectInstance = (ManagementObject)objectEnumerator.Current;
+				PropertyDataCollection objectProperties = objectInstance.Properties;
+				if (objectProperties != null)
+				{
+					PropertyDataCollection.PropertyDataEnumerator collEnumerator = objectProperties.GetEnumerator();
+					for (num = 0; num < objectProperties.Count; num++)
+					{
+						PropertyInfo propertyInfo = null;
+						PropertyData property = null;
+						try
+						{
+							collEnumerator.MoveNext();
+							property = collEnumerator.Current;
+							// Matching is by exact property name; WMI properties the model lacks
+							// yield null and are ignored.
+							propertyInfo = typeof(Win32_ComputerSystem).GetProperty(property.Name);
+						}
+						catch (Exception exception)
+						{
+							Debug.WriteLine(exception.Message);
+						}
+						try
+						{
+							// A type mismatch in SetValue throws and is caught below, so only that
+							// one property is lost.
+							if (propertyInfo != null && property.Value != null)
+							{
+								propertyInfo.SetValue(win32_ComputerSystem, property.Value, null);
+								PropertyInfo propertyInfo1 = typeof(Win32_ComputerSystem).GetProperty("MyPath");
+								// Written again on every copied property; the value is the same
+								// each time.
+								propertyInfo1.SetValue(win32_ComputerSystem, objectInstance.Path.ToString(), null);
+							}
+						}
+						catch (Exception exception1)
+						{
+							Debug.WriteLine(exception1.Message);
+						}
+					}
+				}
+				// Every instance is added, even one with nothing copied.
+				list.Add(win32_ComputerSystem);
+			}
+			return list;
+		}
+	}
+}
