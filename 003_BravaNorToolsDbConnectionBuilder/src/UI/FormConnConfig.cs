@@ -135,7 +135,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
 
             // This is remembered for InitDbCredentialByUI, which refuses to build a credential
             // without a chosen version.
-            m_DbFileVersionMust = credential.DbFileVersionEnabled;
+            m_DbFileVersionMust = credential.DbFileVersionMust;
 
             if (credential.DbFileVersionEnabled)
             {
@@ -246,6 +246,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
             // ok, time to construct a ProviderPlugin for the following actions.
 
             DbServerCredential theCredential;
+            IDbConnectionPlugin thePlugin;
             PluginNamePair pnPair;
             PluginNamePair targetPnPair;
             object tobeSelectedItem;
@@ -253,13 +254,15 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
             try
             {
                 // 1. Choose a plugin
-                m_SelectedPlugin = m_PluginProvider.ChoosePlugin(providerName, connectionString);
+                // The combo box handler below sets m_SelectedPlugin, so a failed step leaves the
+                // plugin and the shown provider as they were.
+                thePlugin = m_PluginProvider.ChoosePlugin(providerName, connectionString);
 
                 // 2. Create a Credential by the plugin
-                theCredential = m_SelectedPlugin.CreateCredential(connectionString);
+                theCredential = thePlugin.CreateCredential(connectionString);
 
                 // 3. Find out and set the correct item at combox DbPlugins
-                pnPair = m_SelectedPlugin.PluginNamePair;
+                pnPair = thePlugin.PluginNamePair;
                 tobeSelectedItem = null;
 
                 foreach (object objInDbPlugins in comboBoxDbPlugins.Items)
@@ -348,18 +351,18 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
                 return;
             }
 
-            // get and connect to db server
-            DbConnectionStringBuilder dbConnStrBuilder
-                = m_SelectedPlugin.CreateConnectionStrBuilder(theCredential);
-
-            string realConnStr
-                = dbConnStrBuilder.ConnectionString;
-
             DbConnection dbConn = null;
             try
             {
                 try
                 {
+                    // get and connect to db server
+                    DbConnectionStringBuilder dbConnStrBuilder
+                        = m_SelectedPlugin.CreateConnectionStrBuilder(theCredential);
+
+                    string realConnStr
+                        = dbConnStrBuilder.ConnectionString;
+
                     PluginNamePair pnPair = m_SelectedPlugin.PluginNamePair;
 
                     string connSectionText
@@ -443,14 +446,25 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
             PluginNamePair pnPair =
                 (PluginNamePair)comboBoxDbPlugins.SelectedItem;
 
-            // Create plugin
-            m_SelectedPlugin = m_PluginProvider.ChoosePlugin(pnPair.DisplayName);
+            try
+            {
+                // Create plugin
+                m_SelectedPlugin = m_PluginProvider.ChoosePlugin(pnPair.DisplayName);
 
-            // Create a empty credential.
-            string connectionString = string.Empty;
-            // An empty connection string gives the provider's default credential for a fresh form.
-            DbServerCredential credential = m_SelectedPlugin.CreateCredential(connectionString);
-            InitUIByDbCredential(credential);
+                // Create a empty credential.
+                string connectionString = string.Empty;
+                // An empty connection string gives the provider's default credential for a fresh form.
+                DbServerCredential credential = m_SelectedPlugin.CreateCredential(connectionString);
+                InitUIByDbCredential(credential);
+            }
+            catch (Exception ex)
+            {
+                // The provider cannot serve this kind here (e.g. no OLE DB): nothing is built with it.
+                m_SelectedPlugin = null;
+                MessageBox.Show(ex.Message,
+                    "Info", MessageBoxButtons.OK, MessageBoxIcon.Error
+                );
+            }
         }
 
         /// <summary>

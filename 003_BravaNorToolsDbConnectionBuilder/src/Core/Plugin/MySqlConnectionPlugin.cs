@@ -29,8 +29,6 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core.Plugin
             builder.Server = credential.DataSource;
             builder.UserID = credential.UserId;
             builder.Password = credential.Password;
-            // IgnorePrepare is always turned on. It is not taken from the credential.
-            builder.IgnorePrepare = true;
 
             uint serverPort;
             // A port that is empty or not a number keeps the builder's default port, and no error

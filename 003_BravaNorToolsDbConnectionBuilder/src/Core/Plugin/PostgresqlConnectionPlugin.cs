@@ -26,7 +26,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core.Plugin
         {
             var builder = new NpgsqlConnectionStringBuilder();
             builder.Database = credential.Database;
-            builder.UserName = credential.UserId;
+            builder.Username = credential.UserId;
             builder.Password = credential.Password;
             builder.Host = credential.DataSource;
             int serverPort;
