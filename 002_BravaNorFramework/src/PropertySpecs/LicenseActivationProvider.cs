@@ -1,8 +1,10 @@
+// The licence key scheme is not in this code, so this provider refuses every key: Authenticate()
+// always returns false and no key can be made for it.
 using BravaNor.Framework.ReleaseManage;
 
 namespace BravaNor.Framework.PropertySpecs
 {
-    internal class LicenseActivationProvider : ILicenseAuth
+    public class LicenseActivationProvider : ILicenseAuth
     {
         /// <summary>
         /// All of these fields start as empty strings rather than null.
@@ -21,6 +23,27 @@ namespace BravaNor.Framework.PropertySpecs
         {
             get { return licenseKey; }
             set { licenseKey = value; }
+        }
+
+        /// <summary>
+        /// The codes are the user name and the licence key.
+        /// </summary>
+        public string RegisterCode { get { return userName; } set { userName = value; } }
+        public string ActivationCode { get { return licenseKey; } set { licenseKey = value; } }
+
+        /// <summary>
+        /// The key scheme is not in the code, so no key is accepted.
+        /// </summary>
+        public bool Authenticate()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// No licence data is stored anywhere, so there is nothing to read in.
+        /// </summary>
+        public void RetrieveLicenseData()
+        {
         }
     }
 }

@@ -4,7 +4,7 @@ namespace BravaNor.Framework.ReleaseManage
 {
     public abstract class LocalEvaluationTrackBase : IEvaluationTrackService
     {
-        protected const string TrackDateTimeFormat = "yyyy-MM-dd hh:mm";
+        protected const string TrackDateTimeFormat = "yyyy-MM-dd HH:mm";
 
         /// <summary>
         /// Format items: {0} is the fg value, {1} is the date in TrackDateTimeFormat, and {2} is

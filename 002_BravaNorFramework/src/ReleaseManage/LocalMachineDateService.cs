@@ -2,7 +2,7 @@ using System;
 
 namespace BravaNor.Framework.ReleaseManage
 {
-    class LocalMachineDateService:IDateTimeService
+    public class LocalMachineDateService:IDateTimeService
     {
         #region IDateTimeService Members
 
