@@ -13,7 +13,8 @@ namespace Devart.Data.Oracle
     public enum OracleDbType
     {
         VarChar, Char, NChar, NVarChar, Number, Date, TimeStamp, TimeStampLTZ, TimeStampTZ,
-        IntervalDS, IntervalYM, Integer, Float, Double, RowId, Cursor
+        IntervalDS, IntervalYM, Integer, Float, Double, RowId, Cursor,
+        Long, Raw, Boolean, Int64
     }
 
     public enum OracleConnectMode

@@ -9,7 +9,43 @@ namespace BravaNor.Framework.Assertion
     private AssertPrimitiveType primitiveType;
     private bool withLogicNotMark;
 
-    public AssertPrimitiveType PrimitiveType { get; set; }
-    public bool WithLogicNotMark { get; set; }
+    public AssertionType()
+    {
+    }
+
+    public AssertionType(AssertPrimitiveType primitiveType, bool withLogicNotMark)
+    {
+      this.primitiveType = primitiveType;
+      this.withLogicNotMark = withLogicNotMark;
+    }
+
+    /// <summary>
+    /// The assertion text of a case file, e.g. "!SetEqual"; unknown text gives NotCareResultset.
+    /// </summary>
+    public static AssertionType Parse(string assertionTypeText)
+    {
+      bool withLogicNotMark;
+      AssertPrimitiveType primitiveType = AssertionTypeHelper.Parse(assertionTypeText, out withLogicNotMark);
+      return new AssertionType(primitiveType, withLogicNotMark);
+    }
+
+    /// <summary>
+    /// NotCareResultset without the logic-not mark: every result passes.
+    /// </summary>
+    public static AssertionType AllThatReturnTrue
+    {
+      get { return new AssertionType(AssertPrimitiveType.NotCareResultset, false); }
+    }
+
+    public AssertPrimitiveType PrimitiveType { get { return primitiveType; } set { primitiveType = value; } }
+    public bool WithLogicNotMark { get { return withLogicNotMark; } set { withLogicNotMark = value; } }
+
+    /// <summary>
+    /// The text as written in a case file, e.g. "!SetEqual".
+    /// </summary>
+    public override string ToString()
+    {
+      return (withLogicNotMark ? "!" : string.Empty) + primitiveType.ToString();
+    }
   }
 }

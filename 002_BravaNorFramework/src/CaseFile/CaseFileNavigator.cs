@@ -2,7 +2,6 @@ namespace BravaNor.Framework.CaseFile
 {
   using System.Xml.Linq;
   using BravaNor.Framework.DbObject;
-  using BravaNor.Framework.ExecutionPlan;
   using BravaNor.Framework.CaseFile.Parser;
 
   /// <summary>

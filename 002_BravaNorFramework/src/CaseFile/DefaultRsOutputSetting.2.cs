@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 
@@ -7,7 +8,7 @@ namespace BravaNor.Framework.CaseFile
     /// <summary>
     /// Implementation of IResultsetOutputSetting
     /// </summary>
-    internal class DefaultRsOutputSetting : IResultsetOutputSetting
+    public class DefaultRsOutputSetting : IResultsetOutputSetting
     {
         /// <summary>
         /// Always true here, so every out argument is output.
@@ -18,11 +19,12 @@ namespace BravaNor.Framework.CaseFile
         }
 
         /// <summary>
-        /// Always false, since nothing in this class sets the field.
+        /// Set by the parser when the default field list names "*".
         /// </summary>
         public bool IndicateOutputAllFields
         {
             get { return this._indicateOutputAllFields; }
+            internal set { this._indicateOutputAllFields = value; }
         }
 
         public string OutputArgument
@@ -35,7 +37,33 @@ namespace BravaNor.Framework.CaseFile
 
         public bool WrapStringByCDATA { get; set; }
 
-        public long ExportRecordCount { get; set; }
+        /// <summary>
+        /// Unset means no limit (long.MaxValue); any negative count also means no limit.
+        /// </summary>
+        public long ExportRecordCount
+        {
+            get { return this._exportRecordCount.HasValue ? this._exportRecordCount.Value : MaxRecordCount; }
+            set { this._exportRecordCount = value < 0 ? MaxRecordCount : value; }
+        }
+
+        /// <summary>
+        /// The output name of a field (matched ignoring case); a field not listed keeps its own
+        /// name when all fields are output, otherwise it is not output (empty string).
+        /// </summary>
+        public string GetFieldOutputName(string fieldName)
+        {
+            if (string.IsNullOrEmpty(fieldName))
+                return string.Empty;
+            string idx = fieldName.Trim().ToUpper();
+            foreach (KeyValuePair<string, string> pair in this._outputFieldNamesSettingDictionary)
+            {
+                if (string.Equals(pair.Key.Trim(), idx, StringComparison.OrdinalIgnoreCase))
+                    return pair.Value;
+            }
+            if (this._indicateOutputAllFields || this._outputFieldNamesSettingDictionary.Count == 0)
+                return fieldName.Trim();
+            return string.Empty;
+        }
 
         #region IResultsetOutputSetting Members
 
@@ -74,6 +102,11 @@ namespace BravaNor.Framework.CaseFile
 
         #endregion
 
+
+        /// <summary>
+        /// Equals long.MaxValue, the largest count a long can hold, used as the no-limit ceiling.
+        /// </summary>
+        private const long MaxRecordCount = long.MaxValue;
 
         private Dictionary<string, string> _outputFieldNamesSettingDictionary = new Dictionary<string, string>();
         private Dictionary<string, string> _nullPlaceHolderSettingDictionary = new Dictionary<string, string>();

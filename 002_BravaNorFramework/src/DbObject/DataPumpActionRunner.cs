@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using BravaNor.Framework.CaseFile;
 using BravaNor.Framework.Driver;
 using BravaNor.Framework.Storage;
-using BravaNor.Framework.Logging;
 using BravaNor.Framework.Common;
 
 namespace BravaNor.Framework.DbObject

@@ -9,6 +9,16 @@ namespace BravaNor.Framework.DbObject
     {
         object scalarValue;
         int dataType;
+
+        /// <summary>
+        /// value as the provider returned it; type is the engine-specific type code.
+        /// </summary>
+        public DbCmdScalarResult(object value, int type)
+        {
+            scalarValue = value;
+            dataType = type;
+        }
+
         /// <summary>
         /// 标量类型
         /// </summary>

@@ -7,6 +7,8 @@ namespace BravaNor.Framework.DbObject
     using MySql.Data.MySqlClient;
     using Devart.Data.Oracle;
     using Npgsql;
+    using BravaNor.Framework.Common;
+    using BravaNor.Framework.Driver;
 
     /// <summary>
     /// 一个存储过程 - 测试用例的基本单元
@@ -70,6 +72,48 @@ namespace BravaNor.Framework.DbObject
                 // statement or call syntax.
                 return CommandType.StoredProcedure;
             }
+        }
+
+        public StatementArgument FindArgument(string argumentName)
+        {
+            // As SqlDeclaration: the name is normalized for the connection's data source and
+            // matched ignoring case; null when nothing matches.
+            string fullArgName = argumentName.Trim().ToUpper();
+            fullArgName = StatementDeclarationExt.NormalizeArgumentName(this.ConnectionProviderName, this.ConnectionString, fullArgName);
+            foreach (StatementArgument arg in ListArgument)
+            {
+                if (arg.Name.ToUpper() == fullArgName)
+                    return arg;
+            }
+            return null;
+        }
+
+        public DbCommandExecuteType GetCommandExecuteType(ITestDataSource dataSource)
+        {
+            return StatementDeclarationExt.DetermineDbCmdExecuteType(dataSource, this.ListArgument);
+        }
+
+        public IStatementDeclaration CloneStatement()
+        {
+            ProcedureDeclaration newState = new ProcedureDeclaration();
+            newState.Alias = this.Alias;
+            newState.ProcedureName = this.ProcedureName;
+            newState.Namespace = this.Namespace;
+            newState.ConnectionProviderName = this.ConnectionProviderName;
+            newState.ConnectionString = this.ConnectionString;
+            newState.Remark = this.Remark;
+            List<StatementArgument> newStateArguments = new List<StatementArgument>();
+            foreach (StatementArgument arg in this.ListArgument)
+            {
+                newStateArguments.Add(arg.CloneArgument());
+            }
+            newState.ListArgument = newStateArguments;
+            return newState;
+        }
+
+        public override string ToString()
+        {
+            return "<" + Alias + ">" + CommandText;
         }
     }
 }

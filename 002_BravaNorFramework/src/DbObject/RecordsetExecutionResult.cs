@@ -9,6 +9,11 @@ namespace BravaNor.Framework.DbObject
     /// </summary>
     public class RecordsetExecutionResult
     {
+        public RecordsetExecutionResult(StatementArgument argument)
+        {
+            this.Argument = argument;
+        }
+
         /// <summary>
         /// 获取记录集对应的参数类型
         /// </summary>

@@ -13,6 +13,12 @@ namespace BravaNor.Framework.DbObject
         /// The property below only reads and writes this field, with no checks.
         /// </summary>
         string exportedFileName;
+
+        public ScalarExecutionResult(StatementArgument argument)
+        {
+            this.Argument = argument;
+        }
+
         /// <summary>
         /// 获取方式对应的参数类型
         /// </summary>

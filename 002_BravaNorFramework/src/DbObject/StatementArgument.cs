@@ -50,5 +50,25 @@ namespace BravaNor.Framework.DbObject
         /// 如Exec [过程名称] @参数名 = 参数值 给出的参数类型
         /// </summary>
         public bool IsSqlStmtResultArg { get; set; }
+
+        /// <summary>
+        /// A separate copy of every property, so a statement's clone can take its own values.
+        /// </summary>
+        public StatementArgument CloneArgument()
+        {
+            return new StatementArgument
+            {
+                Name = this.Name,
+                Value = this.Value,
+                ValueFieldInLookupStatement = this.ValueFieldInLookupStatement,
+                ValueNeedLookUp = this.ValueNeedLookUp,
+                DataTimeFormat = this.DataTimeFormat,
+                DirectionStr = this.DirectionStr,
+                Direction = this.Direction,
+                TypeStr = this.TypeStr,
+                Size = this.Size,
+                IsSqlStmtResultArg = this.IsSqlStmtResultArg
+            };
+        }
     }
 }

@@ -48,6 +48,13 @@ namespace BravaNor.Framework.DbObject
         /// </summary>
         List<ScalarExecutionResult> scalarExecutionResults;
         List<RecordsetExecutionResult> recordsetExecutionResults;
+
+        public StmtExecutionResult()
+        {
+            scalarExecutionResults = new List<ScalarExecutionResult>();
+            recordsetExecutionResults = new List<RecordsetExecutionResult>();
+        }
+
         /// <summary>
         /// SQL执行结果中的标量集合
         /// </summary>

@@ -8,8 +8,8 @@ namespace BravaNor.Framework.Diff
         /// <summary>
         /// Legend entries that a diff output may show.
         /// </summary>
-        DisplayCommon,
-        DisplayAdded,
-        DisplayDeleted
+        Common,
+        Surplus,
+        Absence
     }
 }

@@ -1,7 +1,8 @@
 using Wintellect.PowerCollections;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using BravaNor.SupportLib;
+using System;
+using System.Collections.Generic;
 
 
 namespace BravaNor.Framework.Diff
@@ -19,5 +20,39 @@ namespace BravaNor.Framework.Diff
         Bag<XElement> _intersectLinesRsBagTheOtherSide;
         Bag<XElement> _diffLines;
         #endregion
+
+        /// <summary>
+        /// Compares the target rows with the refer rows as multisets of records.
+        /// </summary>
+        public XmlRecordsetDiff(IEnumerable<XElement> targetRecords, IEnumerable<XElement> referRecords)
+        {
+            throw new NotImplementedException("issue 6");
+        }
+
+        public void ShowChanged(out IEnumerable<XElement> actualLines, out IEnumerable<XElement> expectedLines)
+        {
+            throw new NotImplementedException("issue 6");
+        }
+
+        public void ShowCommon(out IEnumerable<XElement> commonLines)
+        {
+            throw new NotImplementedException("issue 6");
+        }
+
+        /// <summary>
+        /// Target minus refer.
+        /// </summary>
+        public void ShowAdded(out IEnumerable<XElement> addedLines)
+        {
+            throw new NotImplementedException("issue 6");
+        }
+
+        /// <summary>
+        /// Refer minus target.
+        /// </summary>
+        public void ShowDeleted(out IEnumerable<XElement> deletedLines)
+        {
+            throw new NotImplementedException("issue 6");
+        }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Data.Common;
+using BravaNor.Framework.DbObject;
 using System.Data.OleDb;
 using BravaNor.Framework.Driver.FieldPersistence;
 
@@ -26,6 +29,47 @@ namespace BravaNor.Framework.Driver
 		public IFieldPersistence FieldPersistenceService
 		{
 			get { return this.fieldPersistence; }
+		}
+
+		public DateTime GetDbServerTime(DbConnection conn)
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public bool IsRecordsetTypeArgument(string argumentTypeText)
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public bool IsRecordsetTypeParameter(DbParameter param)
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public DbConnection CreateConnection(string connString)
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public DbCommand PrepareCommand(IStatementDeclaration statement)
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public void UpdateCommandText(DbCommand cmd, string newCmdText)
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public string NormalizeArgumentName(string argumentName)
+		{
+			// Excel binds by position (?): the name stays as written.
+			return argumentName;
 		}
 	}
 }

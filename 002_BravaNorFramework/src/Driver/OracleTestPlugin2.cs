@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Collections;
 using BravaNor.Utils.Db;
 using BravaNor.Framework.DbObject;
-using BravaNor.Framework.ScriptParser;
 using BravaNor.Framework.Common;
 
 namespace BravaNor.Framework.Driver

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 
 
-using BravaNor.Framework.Utils;
 using BravaNor.Framework.Storage.IO;
 using BravaNor.Framework.Driver;
 using BravaNor.Framework.DbObject;

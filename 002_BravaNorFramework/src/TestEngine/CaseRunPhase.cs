@@ -8,13 +8,13 @@ namespace BravaNor.Framework.TestEngine
         /// <summary>
         /// Phases listed in the order a case runs through them.
         /// </summary>
-        Initial,
+        NotYet,
         Setup,
         Execution,
         FetchData,
         Assertion,
         Teardown,
         Export,
-        Finished
+        AfterTestOver
     }
 }

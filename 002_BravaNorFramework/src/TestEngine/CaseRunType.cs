@@ -6,9 +6,11 @@ namespace BravaNor.Framework.TestEngine
     public enum CaseRunType
     {
         /// <summary>
-        /// Test runs the assertions, while ExportXml exports the results.
+        /// Normal runs the assertions, ExportedRun runs them and exports the results, and
+        /// OnlyExport exports the results of the last run without running again.
         /// </summary>
-        Test,
-        ExportXml
+        Normal,
+        ExportedRun,
+        OnlyExport
     }
 }

@@ -5,7 +5,7 @@ namespace BravaNor.Framework.TestEngine
     [Obfuscation]
     public enum CaseTestState
     {
-        NotRun,
+        NotRunYet,
         Successful,
         Failed,
         /// <summary>

@@ -31,14 +31,15 @@ namespace BravaNor.Framework.TestEngine
 
 
             switch (runType) {
-                case CaseRunType.ExportXml:
+                case CaseRunType.ExportedRun:
+                case CaseRunType.OnlyExport:
                     env.WillExport = true;
                     env.StorageFactory = new XmlStorageFactory();
                     break;
 
                 // Plain test runs and any unknown run type export nothing and leave StorageFactory
                 // null, so callers need to check WillExport first.
-                case CaseRunType.Test:
+                case CaseRunType.Normal:
                 default:
                     env.WillExport = false;
                     env.StorageFactory = null;

@@ -1,3 +1,4 @@
+using System;
 using BravaNor.Framework.CaseFile;
 
 
@@ -11,5 +12,17 @@ namespace BravaNor.Framework.TestEngine
         private PerformanceTestCase testCase;
 
         public PerformanceTestCase TestCase { get { return testCase; } }
+
+        public PerfTestRunner(PerformanceTestCase testCase)
+        {
+            this.testCase = testCase;
+            this.CaseName = testCase.TestCaseName;
+            this.Tags = testCase.TagsValue ?? string.Empty;
+        }
+
+        public override void Run(CaseRunType runType, ITestCaseStatusNotify statusNotifier)
+        {
+            throw new NotImplementedException("issue 5");
+        }
     }
 }

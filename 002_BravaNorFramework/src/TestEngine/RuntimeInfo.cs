@@ -52,6 +52,18 @@ namespace BravaNor.Framework.TestEngine
         public bool TestInSandboxSupported { get { return _softwareEditionOption.TestInSandboxEnabled; } }
         public bool SetupTeardownSupported { get { return _softwareEditionOption.UnitTestSetupEnabled; } }
 
-        private static readonly RuntimeInfo instance;
+        private static readonly RuntimeInfo instance = new RuntimeInfo();
+
+        private RuntimeInfo()
+        {
+        }
+
+        /// <summary>
+        /// The one RuntimeInfo of the process.
+        /// </summary>
+        public static RuntimeInfo GetInstance()
+        {
+            return instance;
+        }
     }
 }

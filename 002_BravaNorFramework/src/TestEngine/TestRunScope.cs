@@ -9,8 +9,8 @@ namespace BravaNor.Framework.TestEngine
         /// Which kinds of case to run.
         /// </summary>
         None,
-        PerfTest,
-        UnitTest,
-        All
+        PerfRunScope,
+        UnitRunScope,
+        AllCases
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using BravaNor.Framework.Storage;
 using BravaNor.Framework.Assertion;
 using BravaNor.Framework.CaseFile;
@@ -24,6 +25,18 @@ namespace BravaNor.Framework.TestEngine
 		private LastRsltRecordsetDiffCache diffCache = null;
 
 		public UnitTestCase TestCase { get { return testCase; } }
+
+		public UnitTestRunner(UnitTestCase testCase)
+		{
+			this.testCase = testCase;
+			this.CaseName = testCase.TestCaseName;
+			this.Tags = testCase.TagsValue ?? string.Empty;
+		}
+
+		public override void Run(CaseRunType runType, ITestCaseStatusNotify statusNotifier)
+		{
+			throw new NotImplementedException("issue 5");
+		}
 
 		/// <summary>
 		/// An auto-property that has the same name as the matching switch in CaseRunDirective.

@@ -60,6 +60,7 @@ namespace BravaNor.Framework.CaseFile.Parser
                 statementArg = new StatementArgument
                 {
                     DirectionStr = i.direction,
+                    Direction = ArgumentDirectionHelper.ParseDirection(i.direction),
                     TypeStr = i.type,
                     Name = StatementDeclarationExt.NormalizeArgumentName(m_ProviderName, m_ConnectionString, i.name),
                     Size = i.size

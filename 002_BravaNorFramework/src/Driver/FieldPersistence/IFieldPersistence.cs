@@ -19,6 +19,11 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 
         decimal RestoreStringToDecimal(string valueStr, int valueType);
 
+        /// <summary>
+        /// As RestoreStringToDecimal, in a number wide enough for Oracle's 38 digits.
+        /// </summary>
+        Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType);
+
         int GetSpecificDbType(DbDataReader dataReader, int columnIndex);
 
         int GetSpecificDbType(DbParameter dbParam);

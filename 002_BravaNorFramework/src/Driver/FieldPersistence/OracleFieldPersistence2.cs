@@ -1,3 +1,5 @@
+using Devart.Data.Oracle;
+using System.Data.Common;
 using System;
 using System.Collections.Generic;
 
@@ -13,27 +15,27 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 				// affecting later calls or other callers.
 				return new List<int>
 					{
-						(int)OracleDbType.VARCHAR2,
-						(int)OracleDbType.NUMBER,
-						(int)OracleDbType.BINARY_FLOAT,
-						(int)OracleDbType.BINARY_DOUBLE,
-						(int)OracleDbType.LONG,
-						(int)OracleDbType.INT32,
-						(int)OracleDbType.INT64,
-						(int)OracleDbType.DATE,
-						(int)OracleDbType.TIMESTAMP,
-						(int)OracleDbType.TIMESTAMPTZ,
-						(int)OracleDbType.TIMESTAMPLTZ,
-						(int)OracleDbType.CHAR,
-						(int)OracleDbType.NCHAR,
-						(int)OracleDbType.RAW,
+						(int)OracleDbType.VarChar,
+						(int)OracleDbType.Number,
+						(int)OracleDbType.Float,
+						(int)OracleDbType.Double,
+						(int)OracleDbType.Long,
+						(int)OracleDbType.Integer,
+						(int)OracleDbType.Int64,
+						(int)OracleDbType.Date,
+						(int)OracleDbType.TimeStamp,
+						(int)OracleDbType.TimeStampTZ,
+						(int)OracleDbType.TimeStampLTZ,
+						(int)OracleDbType.Char,
+						(int)OracleDbType.NChar,
+						(int)OracleDbType.Raw,
 						(int)OracleDbType.Boolean,
 						(int)OracleDbType.IntervalDS,
 						(int)OracleDbType.IntervalYM,
 						(int)OracleDbType.Raw,
 
-						(int)OracleDbType.VARCHAR2 | PersistenceExt.数组类型标记,
-						(int)OracleDbType.NUMBER | PersistenceExt.数组类型标记,
+						(int)OracleDbType.VarChar | PersistenceExt.数组类型标记,
+						(int)OracleDbType.Number | PersistenceExt.数组类型标记,
 					};
 			}
 		}
@@ -46,7 +48,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 				// kept apart so a type is checked against the matching kind.
 				return new List<int>
 					{
-						(int)OracleDbType.RefCursor
+						(int)OracleDbType.Cursor
 					};
 			}
 		}
@@ -57,6 +59,36 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 		public int NumberTypeWhenParseLiteral
 		{
 			get { return (int)OracleDbType.Int64; }
+		}
+
+		public string ConvertToString(object value, int valueType)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public decimal RestoreStringToDecimal(string valueStr, int valueType)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public int GetSpecificDbType(DbParameter dbParam)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public bool IsStringType(int valueType)
+		{
+		    throw new NotImplementedException("issue 5");
 		}
 	}
 }

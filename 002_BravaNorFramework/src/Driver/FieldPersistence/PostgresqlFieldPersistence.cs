@@ -148,7 +148,9 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
         {
             NpgsqlDataReader odr = (NpgsqlDataReader)(object)dataReader;
-            return (int)odr.GetFieldNpgsqlDbType(columnIndex);
+            // Npgsql 4.1 gives the column's type through its schema (null when it has no mapping).
+            NpgsqlDbType? columnDbType = odr.GetColumnSchema()[columnIndex].NpgsqlDbType;
+            return columnDbType.HasValue ? (int)columnDbType.Value : -1;
         }
 
 

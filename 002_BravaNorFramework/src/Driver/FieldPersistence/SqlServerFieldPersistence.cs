@@ -1,3 +1,4 @@
+using System.Data.Common;
 using System.Data;
 using System;
 using System.Collections.Generic;
@@ -46,6 +47,36 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 		{
 			// Literal numbers parsed for SQL Server are typed as Decimal.
 			get { return (int)SqlDbType.Decimal; }
+		}
+
+		public string ConvertToString(object value, int valueType)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public decimal RestoreStringToDecimal(string valueStr, int valueType)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public int GetSpecificDbType(DbParameter dbParam)
+		{
+		    throw new NotImplementedException("issue 5");
+		}
+
+		public bool IsStringType(int valueType)
+		{
+		    throw new NotImplementedException("issue 5");
 		}
 	}
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Xml.Linq;
 using System.Collections.ObjectModel;
 using System.Text;
 
@@ -11,6 +13,14 @@ namespace BravaNor.Framework.Storage.IO
 	{
 		private StringBuilder stringBuilder = null;
 		private List<string> stringList = null;
+
+		/// <summary>
+		/// Writes the rows' XML text; maxRecordCount below zero means all rows.
+		/// </summary>
+		public RecordsetXElmtTextWriter(IEnumerable<XElement> records, bool flag, long maxRecordCount)
+		{
+			throw new NotImplementedException("issue 6");
+		}
 
 		public StringBuilder StringBuilder
 		{

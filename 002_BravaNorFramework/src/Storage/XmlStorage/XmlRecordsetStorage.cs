@@ -7,9 +7,7 @@ using System.Linq;
 using System.Data.Common;
 using System.Data;
 
-using BravaNor.Framework.Data;
 using BravaNor.Framework.CaseFile;
-using BravaNor.Framework.Utils;
 using BravaNor.Framework.Driver;
 using BravaNor.Framework.DbObject;
 using BravaNor.Framework.Storage.IO;

@@ -4,9 +4,7 @@ using System.Xml.Linq;
 
 using System.Data.Common;
 
-using BravaNor.Framework.Data;
 using BravaNor.Framework.CaseFile;
-using BravaNor.Framework.Utils;
 using BravaNor.Framework.Driver;
 using BravaNor.Framework.DbObject;
 using BravaNor.Framework.Storage.IO;

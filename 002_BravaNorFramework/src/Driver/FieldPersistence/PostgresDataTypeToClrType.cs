@@ -1,0 +1,12 @@
+using System;
+
+namespace BravaNor.Framework.Driver.FieldPersistence
+{
+    public class PostgresDataTypeToClrType : IDataTypeToClrType
+    {
+        public Type ToClrType(int dataType)
+        {
+            throw new NotImplementedException("issue 5");
+        }
+    }
+}
