@@ -17,6 +17,26 @@ namespace BravaNor.Framework.CaseFile
         XElement caseElement;
         string statementAlias;
         IResultsetOutputSetting outputSetting;
+
+        /// <summary>
+        /// resultsetSection is the case's own statement call; the lists are filled by the case
+        /// extractor and none is null.
+        /// </summary>
+        internal PerformanceTestCase(XElement caseElement,
+                                     ResultsetSection resultsetSection,
+                                     List<SetupAction> setupActions,
+                                     List<SetupAction> teardownActions,
+                                     List<string> tags)
+        {
+            this.caseElement = caseElement;
+            this.ResultsetSection = resultsetSection;
+            this.StatementDeclaration = resultsetSection.StatementDeclaration;
+            this.statementAlias = resultsetSection.StatementDeclaration.Alias;
+            this.outputSetting = resultsetSection.OutputSetting;
+            listSetupAction = setupActions;
+            listTeardownAction = teardownActions;
+            tagList = tags;
+        }
         /// <summary>
         /// 数据获取方式 - 通过此实例可以得知有哪些参数及改参数的方向，类型，长度等信息
         /// </summary>

@@ -15,6 +15,17 @@ namespace BravaNor.Framework.CaseFile
         List<SetupAction> listSetupAction;
         List<SetupAction> listTeardownAction;
         List<string> tagList;
+
+        /// <summary>
+        /// The lists are filled by the case extractor; none is null.
+        /// </summary>
+        internal UnitTestCase(List<SetupAction> setupActions, List<SetupAction> teardownActions, List<string> tags)
+        {
+            listSetupAction = setupActions;
+            listTeardownAction = teardownActions;
+            tagList = tags;
+        }
+
         /// <summary>
         /// 标靶结果集
         /// </summary>

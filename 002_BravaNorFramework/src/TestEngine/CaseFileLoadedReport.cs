@@ -44,5 +44,25 @@ namespace BravaNor.Framework.TestEngine
 			get { return caseFileError; }
 			set { caseFileError = value; }
 		}
+
+		/// <summary>
+		/// The load report as the runner prints it, e.g. "Loaded 2 of 2 unit cases and 1 of 1
+		/// performance cases."; with the cases the edition's limit kept out, or the file's error.
+		/// </summary>
+		public override string ToString()
+		{
+			if (caseFileError != null)
+			{
+				return "Case file not loaded. " + caseFileError;
+			}
+			string text = string.Format("Loaded {0} of {1} unit cases and {2} of {3} performance cases.",
+				loadedUnitCaseCount, totalUnitCaseCount, loadedPerfCaseCount, totalPerfCaseCount);
+			if (loadedUnitCaseCount < totalUnitCaseCount || loadedPerfCaseCount < totalPerfCaseCount)
+			{
+				text += string.Format(" {0} unit and {1} performance cases were not loaded: the edition's case limit is reached.",
+					totalUnitCaseCount - loadedUnitCaseCount, totalPerfCaseCount - loadedPerfCaseCount);
+			}
+			return text;
+		}
 	}
 }

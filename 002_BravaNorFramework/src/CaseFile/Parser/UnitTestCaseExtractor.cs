@@ -5,6 +5,7 @@ namespace BravaNor.Framework.CaseFile.Parser
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using BravaNor.Framework.Assertion;
+    using BravaNor.Framework.Common;
     using BravaNor.Framework.DbObject;
     /// <summary>
     /// 从案例文件里提取出所有测试案例
@@ -14,7 +15,57 @@ namespace BravaNor.Framework.CaseFile.Parser
         XElement dataSourceElement;
         XElement anyDatabaseTestElement;
         IEnumerable<IStatementDeclaration> stmtDeclarations;
-        List<UnitTestCase> listTestCase;
+        List<UnitTestCase> listTestCase = new List<UnitTestCase>();
+
+        /// <summary>
+        /// anyDatabaseTestElement is the case file's root, dataSourceElement its unitTests element
+        /// (may be null); each unitTest child becomes one case.
+        /// </summary>
+        public UnitTestCaseExtractor(XElement anyDatabaseTestElement, XElement dataSourceElement, IEnumerable<IStatementDeclaration> stmtDeclarations)
+        {
+            this.anyDatabaseTestElement = anyDatabaseTestElement;
+            this.dataSourceElement = dataSourceElement;
+            this.stmtDeclarations = stmtDeclarations;
+            ListCase = listTestCase.AsReadOnly();
+            Extract();
+        }
+
+        private void Extract()
+        {
+            if (dataSourceElement == null)
+                return;
+            XElement globalSettingElement = anyDatabaseTestElement.Element("globalSetting");
+            foreach (XElement caseElement in dataSourceElement.Elements("unitTest"))
+            {
+                string caseName = CaseFileXmlHelper.RequiredAttribute(caseElement, "name");
+                XElement targetElement = caseElement.Element("targetResultset");
+                if (targetElement == null)
+                {
+                    throw new BravaNorException(string.Format("Test Case '{0}' has no targetResultset.", caseName));
+                }
+                string tagsValue = CaseFileXmlHelper.OptionalAttribute(caseElement, "tags");
+                UnitTestCase testCase = new UnitTestCase(
+                    SetupActionExtractor.Extract(caseName, stmtDeclarations, globalSettingElement, caseElement.Element("setup")),
+                    SetupActionExtractor.Extract(caseName, stmtDeclarations, globalSettingElement, caseElement.Element("teardown")),
+                    CaseFileXmlHelper.SplitTags(tagsValue));
+                testCase.TestCaseName = caseName;
+                testCase.TestCaseRemark = CaseFileXmlHelper.OptionalAttribute(caseElement, "remark");
+                testCase.IgnoreThis = CaseFileXmlHelper.FlagAttribute(caseElement, "ignoreThis");
+                testCase.TestInSandbox = CaseFileXmlHelper.FlagAttribute(caseElement, "testInSandbox");
+                testCase.TagsValue = tagsValue;
+                testCase.Assertion = AssertionType.Parse(CaseFileXmlHelper.OptionalAttribute(caseElement, "assertion"));
+
+                testCase.TargetResultsetSection = new DataPumpStatementParser(caseName, stmtDeclarations, globalSettingElement, targetElement).StatementSection;
+                testCase.TargetResultsetSection.IsTargetResultset = true;
+                XElement referElement = caseElement.Element("referResultset");
+                if (referElement != null)
+                {
+                    testCase.ReferResultsetSection = new DataPumpStatementParser(caseName, stmtDeclarations, globalSettingElement, referElement).StatementSection;
+                }
+                listTestCase.Add(testCase);
+            }
+        }
+
         /// <summary>
         /// 返回一个有序的所有测试案例的集合
         /// </summary>
