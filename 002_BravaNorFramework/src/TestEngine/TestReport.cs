@@ -80,5 +80,36 @@ namespace BravaNor.Framework.TestEngine
 			get { return perfUncertainCount; }
 			set { perfUncertainCount = value; }
 		}
+
+		/// <summary>
+		/// Starts a run: clears the counters and notes the start time.
+		/// </summary>
+		public void BeginReport()
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		/// <summary>
+		/// Counts the outcome of one finished case (called on the worker thread).
+		/// </summary>
+		public void EndTestCase(TestRunnerBase testRunner)
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public void EndReport()
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public CaseTestState GetUnitTestsOverallTestState()
+		{
+			throw new NotImplementedException("issue 5");
+		}
+
+		public CaseTestState GetPerfTestsOverallTestState()
+		{
+			throw new NotImplementedException("issue 5");
+		}
 	}
 }
