@@ -22,6 +22,7 @@ namespace BravaNor.Tests.GuiRunner
         public GuiRunnerTests()
         {
             TestEdition.StartEvaluation();
+            RuntimeInfo.GetInstance().TestInProcess = false;
         }
 
         [Fact]
