@@ -10,7 +10,8 @@ namespace BravaNor.GuiRunner.Properties
     /// The forms' resources, built in code: the suite ships no image files and no .resx (Mono
     /// cannot read ImageListStreamer resources). Toolbar images are blank 16x16 placeholders, the
     /// forms keep the default icon, and the image lists get one image per index their users read:
-    /// a coloured dot per test state and an "exported" mark, so a row still shows its state.
+    /// a coloured dot per test state and an "exported" mark, so a row still shows its state. The
+    /// two zoom buttons show only their image, so they get a "+" and a "-".
     /// </summary>
     internal class FormResources : ComponentResourceManager
     {
@@ -32,11 +33,27 @@ namespace BravaNor.GuiRunner.Properties
             { "caseFileObjectImageList", new Color[] { Color.Empty, Color.Empty, Color.Empty, Color.Empty, Color.Empty, Color.Empty, Color.Empty, Color.Empty } },
         };
 
+        private static readonly Dictionary<string, string> ImageGlyphs = new Dictionary<string, string>()
+        {
+            { "zoomInWebBrowsertoolStripButton2.Image", "+" },
+            { "zoomOutWebBrowsertoolStripButton.Image", "-" },
+        };
+
         public override object GetObject(string name)
         {
             if (name.EndsWith(".Image", StringComparison.Ordinal))
             {
-                return CreateImage(Color.Empty);
+                Image image = CreateImage(Color.Empty);
+                string glyph;
+                if (ImageGlyphs.TryGetValue(name, out glyph))
+                {
+                    using (Graphics g = Graphics.FromImage(image))
+                    using (Font font = new Font(FontFamily.GenericSansSerif, 10f, FontStyle.Bold))
+                    {
+                        g.DrawString(glyph, font, Brushes.Black, 2, 0);
+                    }
+                }
+                return image;
             }
             // "$this.Icon": null leaves the form's default icon.
             return null;
