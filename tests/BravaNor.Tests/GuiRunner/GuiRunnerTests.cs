@@ -56,6 +56,18 @@ namespace BravaNor.Tests.GuiRunner
         }
 
         [Fact]
+        public void DroppedFileIsLoaded()
+        {
+            using (FormTestConsole form = Open(null))
+            {
+                DataObject data = new DataObject(DataFormats.FileDrop, new[] { SampleFile });
+                typeof(FormTestConsole).GetMethod("FormTestConsole_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                Assert.Equal(3, UnitItems(form).Length);
+            }
+        }
+
+        [Fact]
         public void RunCaseFileShowsStatesAndReport()
         {
             using (FormTestConsole form = Open(SampleFile))
@@ -168,7 +180,7 @@ namespace BravaNor.Tests.GuiRunner
 
         private static FormTestConsole Open(string caseFile)
         {
-            FormTestConsole form = Program.CreateMainForm(new[] { caseFile });
+            FormTestConsole form = Program.CreateMainForm(caseFile == null ? new string[0] : new[] { caseFile });
             form.Show();
             Application.DoEvents();
             return form;
