@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System;
 using System.Collections.Generic;
+using BravaNor.Framework.Assertion.Xml;
 
 
 namespace BravaNor.Framework.Diff
@@ -26,17 +27,25 @@ namespace BravaNor.Framework.Diff
         /// </summary>
         public XmlRecordsetDiff(IEnumerable<XElement> targetRecords, IEnumerable<XElement> referRecords)
         {
-            throw new NotImplementedException("issue 6");
+            // Records are equal when their XML text is, as in the assertions.
+            XElmtRecordEqualityComparer comparer = new XElmtRecordEqualityComparer();
+            _intersectLinesRsBagOneSide = new Bag<XElement>(targetRecords, comparer);
+            _intersectLinesRsBagTheOtherSide = new Bag<XElement>(referRecords, comparer);
+            _intersectLines = _intersectLinesRsBagOneSide.Intersection(_intersectLinesRsBagTheOtherSide);
         }
 
+        /// <summary>
+        /// The target records missing from refer, and the refer records missing from target.
+        /// </summary>
         public void ShowChanged(out IEnumerable<XElement> actualLines, out IEnumerable<XElement> expectedLines)
         {
-            throw new NotImplementedException("issue 6");
+            ShowAdded(out actualLines);
+            ShowDeleted(out expectedLines);
         }
 
         public void ShowCommon(out IEnumerable<XElement> commonLines)
         {
-            throw new NotImplementedException("issue 6");
+            commonLines = _intersectLines;
         }
 
         /// <summary>
@@ -44,7 +53,7 @@ namespace BravaNor.Framework.Diff
         /// </summary>
         public void ShowAdded(out IEnumerable<XElement> addedLines)
         {
-            throw new NotImplementedException("issue 6");
+            addedLines = _intersectLinesRsBagOneSide.Difference(_intersectLinesRsBagTheOtherSide);
         }
 
         /// <summary>
@@ -52,7 +61,7 @@ namespace BravaNor.Framework.Diff
         /// </summary>
         public void ShowDeleted(out IEnumerable<XElement> deletedLines)
         {
-            throw new NotImplementedException("issue 6");
+            deletedLines = _intersectLinesRsBagTheOtherSide.Difference(_intersectLinesRsBagOneSide);
         }
     }
 }

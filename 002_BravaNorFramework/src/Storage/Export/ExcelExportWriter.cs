@@ -1,4 +1,6 @@
-using System;
+using System.Collections.Generic;
+using System.Xml.Linq;
+using BravaNor.Framework.Storage.IO;
 
 namespace BravaNor.Framework.Storage.Export
 {
@@ -9,7 +11,20 @@ namespace BravaNor.Framework.Storage.Export
     {
         public void Export(string outputFileName, object data, long exportRecordCount)
         {
-            throw new NotImplementedException("issue 6");
+            ExcelFileWriter excelWriter = new ExcelFileWriter(outputFileName, ExcelFileWriterHelper.Is2007ExcelFile(outputFileName));
+            if (ExportWriterHelper.IsRecordset(data))
+            {
+                IEnumerable<XElement> rows = (IEnumerable<XElement>)data;
+                excelWriter.SaveToFile(ExcelFileWriterHelper.GetSheetDefaultTitle(), string.Empty,
+                    excelWriter.GetFieldColumnHeaders(rows),
+                    new List<string> { string.Empty },
+                    new List<IEnumerable<XElement>> { rows },
+                    new List<long> { exportRecordCount });
+            }
+            else
+            {
+                excelWriter.SaveToFile((XElement)data);
+            }
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Text;
 
 namespace BravaNor.Framework.Storage.IO
@@ -91,6 +93,14 @@ namespace BravaNor.Framework.Storage.IO
             return connString;
         }
         
+        /// <summary>
+        /// An .xlsx file is written as Excel 2007 (ACE); any other name as Excel 2003 (Jet).
+        /// </summary>
+        public static bool Is2007ExcelFile(string excelFileName)
+        {
+            return string.Equals(Path.GetExtension(excelFileName), ".xlsx", StringComparison.OrdinalIgnoreCase);
+        }
+
         public static string GetSheetDefaultTitle()
         {
             // Text written as the sheet's first row. The user must delete it by hand before the

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Collections.ObjectModel;
@@ -15,11 +14,28 @@ namespace BravaNor.Framework.Storage.IO
 		private List<string> stringList = null;
 
 		/// <summary>
-		/// Writes the rows' XML text; maxRecordCount below zero means all rows.
+		/// Writes the rows' XML text; maxRecordCount below zero means all rows. With oneLinePerRecord
+		/// each row's text is unindented and stands on one line.
 		/// </summary>
-		public RecordsetXElmtTextWriter(IEnumerable<XElement> records, bool flag, long maxRecordCount)
+		public RecordsetXElmtTextWriter(IEnumerable<XElement> records, bool oneLinePerRecord, long maxRecordCount)
 		{
-			throw new NotImplementedException("issue 6");
+			this.stringBuilder = new StringBuilder();
+			this.stringList = new List<string>();
+			SaveOptions options = oneLinePerRecord ? SaveOptions.DisableFormatting : SaveOptions.None;
+			foreach (XElement record in records)
+			{
+				if ((maxRecordCount >= 0) && (this.stringList.Count >= maxRecordCount))
+				{
+					break;
+				}
+				string recordText = record.ToString(options);
+				if (this.stringList.Count > 0)
+				{
+					this.stringBuilder.AppendLine();
+				}
+				this.stringBuilder.Append(recordText);
+				this.stringList.Add(recordText);
+			}
 		}
 
 		public StringBuilder StringBuilder
