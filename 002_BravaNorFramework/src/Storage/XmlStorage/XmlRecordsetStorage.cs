@@ -230,9 +230,8 @@ namespace BravaNor.Framework.Storage.XmlStorage
                 {
                     //Use again the default one, generated automatically
                     try {
-                        // XElement throws on a name that is not a valid XML name. For such a field
-                        // the metadata gets "F" plus the absolute hash of that name, while the map
-                        // still holds the given name.
+                        // XElement throws on a name that is not a valid XML name. Such a field is
+                        // output as "F" plus the absolute hash of that name.
                         new XElement(validOutputName);
                     } catch {
                         validOutputName = "F" + Math.Abs(validOutputName.GetHashCode());
@@ -243,7 +242,7 @@ namespace BravaNor.Framework.Storage.XmlStorage
                     // occurrence is registered.
                     if (!m_ListActualFieldOutputUpperName.ContainsKey(fieldUpperName)) {
 
-                        m_ListActualFieldOutputUpperName.Add(fieldUpperName, givenOutputFieldName);
+                        m_ListActualFieldOutputUpperName.Add(fieldUpperName, validOutputName);
 
                         m_ListFieldMetaData.Add(new FieldMetaData
                         {
