@@ -20,7 +20,7 @@ namespace BravaNor.Framework.Assertion
     }
 
     /// <summary>
-    /// The assertion text of a case file, e.g. "!SetEqual"; unknown text gives NotCareResultset.
+    /// The assertion text of a case file, e.g. "!SetEqual"; no text gives StrictEqual, unknown text is an error.
     /// </summary>
     public static AssertionType Parse(string assertionTypeText)
     {

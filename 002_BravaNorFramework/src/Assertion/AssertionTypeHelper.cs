@@ -12,13 +12,13 @@ namespace BravaNor.Framework.Assertion
         /// </summary>
         public static AssertPrimitiveType Parse(string assertionTypeText, out bool withLogicNotMark)
         {
-            // Empty, null and unrecognised names all fall back to NotCareResultset. Only the
-            // NOTCARERESULTSET name itself rejects the '!' mark.
-            AssertPrimitiveType assertPrimitiveType = AssertPrimitiveType.NotCareResultset;
+            // Empty and null give the case's default, StrictEqual; an unrecognised name is an
+            // error. Only the NOTCARERESULTSET name itself rejects the '!' mark.
+            AssertPrimitiveType assertPrimitiveType = AssertPrimitiveType.StrictEqual;
 
             withLogicNotMark = false;
 
-            if (string.IsNullOrEmpty(assertionTypeText))
+            if (string.IsNullOrEmpty(assertionTypeText) || assertionTypeText.Trim().Length == 0)
             {
                 return assertPrimitiveType;
             }
@@ -102,11 +102,20 @@ namespace BravaNor.Framework.Assertion
                 case "RECORDCOUNTISINNUMAXIS":
                     assertPrimitiveType = AssertPrimitiveType.RecordCountIsInNumAxis;
                     break;
-                // RecordCountIsGreater, RecordCountIsLess and their OrEqual forms are never
-                // produced here, even though the factory handles them.
-                default:
-                    assertPrimitiveType = AssertPrimitiveType.NotCareResultset;
+                case "RECORDCOUNTISGREATER":
+                    assertPrimitiveType = AssertPrimitiveType.RecordCountIsGreater;
                     break;
+                case "RECORDCOUNTISGREATEROREQUAL":
+                    assertPrimitiveType = AssertPrimitiveType.RecordCountIsGreaterOrEqual;
+                    break;
+                case "RECORDCOUNTISLESS":
+                    assertPrimitiveType = AssertPrimitiveType.RecordCountIsLess;
+                    break;
+                case "RECORDCOUNTISLESSOREQUAL":
+                    assertPrimitiveType = AssertPrimitiveType.RecordCountIsLessOrEqual;
+                    break;
+                default:
+                    throw new BravaNorException("Unknown assertion: " + assertionTypeText.Trim());
             }
 
             return assertPrimitiveType;

@@ -28,5 +28,16 @@ namespace BravaNor.Framework.TestEngine
 			get { return testRunner; }
 			set { testRunner = value; }
 		}
+
+		/// <summary>
+		/// The phase, and the error message when there is one, e.g. "Assertion" or
+		/// "AfterTestOver - Failed: ...".
+		/// </summary>
+		public override string ToString()
+		{
+			if (string.IsNullOrEmpty(errorMessage))
+				return testPhase.ToString();
+			return testPhase.ToString() + " - " + errorMessage;
+		}
 	}
 }

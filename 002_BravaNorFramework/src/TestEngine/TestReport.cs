@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 
 namespace BravaNor.Framework.TestEngine
 {
@@ -86,7 +87,15 @@ namespace BravaNor.Framework.TestEngine
 		/// </summary>
 		public void BeginReport()
 		{
-			throw new NotImplementedException("issue 5");
+			lock (this)
+			{
+				unitTestRunners.Clear();
+				perfTestRunners.Clear();
+				unitFailedCount = unitSuccessfulCount = unitUncertainCount = 0;
+				perfFailedCount = perfSuccessfulCount = perfUncertainCount = 0;
+				startTime = DateTime.Now;
+				endTime = DateTime.MinValue;
+			}
 		}
 
 		/// <summary>
@@ -94,22 +103,84 @@ namespace BravaNor.Framework.TestEngine
 		/// </summary>
 		public void EndTestCase(TestRunnerBase testRunner)
 		{
-			throw new NotImplementedException("issue 5");
+			lock (this)
+			{
+				CaseTestState state = testRunner.CaseExecuteResult.TestState;
+				if (testRunner is PerfTestRunner)
+				{
+					perfTestRunners.Add((PerfTestRunner)testRunner);
+					if (state == CaseTestState.Failed) perfFailedCount++;
+					else if (state == CaseTestState.Successful) perfSuccessfulCount++;
+					else if (state == CaseTestState.Uncertain) perfUncertainCount++;
+				}
+				else if (testRunner is UnitTestRunner)
+				{
+					unitTestRunners.Add((UnitTestRunner)testRunner);
+					if (state == CaseTestState.Failed) unitFailedCount++;
+					else if (state == CaseTestState.Successful) unitSuccessfulCount++;
+					else if (state == CaseTestState.Uncertain) unitUncertainCount++;
+				}
+			}
 		}
 
 		public void EndReport()
 		{
-			throw new NotImplementedException("issue 5");
+			endTime = DateTime.Now;
 		}
 
+		/// <summary>
+		/// NotRunYet when no case ended in a state, Failed when any failed, else Uncertain when any
+		/// is uncertain, else Successful.
+		/// </summary>
 		public CaseTestState GetUnitTestsOverallTestState()
 		{
-			throw new NotImplementedException("issue 5");
+			return OverallTestState(unitFailedCount, unitSuccessfulCount, unitUncertainCount);
 		}
 
 		public CaseTestState GetPerfTestsOverallTestState()
 		{
-			throw new NotImplementedException("issue 5");
+			return OverallTestState(perfFailedCount, perfSuccessfulCount, perfUncertainCount);
+		}
+
+		private static CaseTestState OverallTestState(int failed, int successful, int uncertain)
+		{
+			if (failed > 0)
+				return CaseTestState.Failed;
+			if (uncertain > 0)
+				return CaseTestState.Uncertain;
+			if (successful > 0)
+				return CaseTestState.Successful;
+			return CaseTestState.NotRunYet;
+		}
+
+		/// <summary>
+		/// The summary text, e.g. "Unit tests: 3 run, 2 successful, 1 failed, 0 uncertain." with the
+		/// names of the failed and uncertain cases, the performance tests likewise, and the times.
+		/// </summary>
+		public override string ToString()
+		{
+			StringBuilder text = new StringBuilder();
+			lock (this)
+			{
+				AppendCounts(text, "Unit tests", unitTestRunners.ConvertAll(r => (TestRunnerBase)r), unitSuccessfulCount, unitFailedCount, unitUncertainCount);
+				AppendCounts(text, "Performance tests", perfTestRunners.ConvertAll(r => (TestRunnerBase)r), perfSuccessfulCount, perfFailedCount, perfUncertainCount);
+			}
+			text.AppendLine(string.Format("Started {0:yyyy-MM-dd HH:mm:ss}, ended {1:yyyy-MM-dd HH:mm:ss}, duration {2:0.###} s.", StartTime, EndTime, Duration.TotalSeconds));
+			return text.ToString();
+		}
+
+		private static void AppendCounts(StringBuilder text, string title, List<TestRunnerBase> runners, int successful, int failed, int uncertain)
+		{
+			if (runners.Count == 0)
+				return;
+			text.AppendLine(string.Format("{0}: {1} run, {2} successful, {3} failed, {4} uncertain.", title, runners.Count, successful, failed, uncertain));
+			foreach (TestRunnerBase runner in runners)
+			{
+				CaseTestResult result = runner.CaseExecuteResult;
+				if (result.TestState == CaseTestState.Failed || result.TestState == CaseTestState.Uncertain)
+					text.AppendLine(string.Format("  {0}: {1}{2}", runner.CaseName, result.TestState,
+						string.IsNullOrEmpty(result.ErrorMessage) ? string.Empty : " - " + result.ErrorMessage));
+			}
 		}
 	}
 }

@@ -155,8 +155,8 @@ namespace BravaNor.Framework.Assertion.Xml
 		public abstract string ConvertExpectedToInterval(object expected);
 
 		/// <summary>
-		/// Every element of a recordset must pass, and an empty recordset passes. Values are parsed
-		/// using the type of the first field.
+		/// Every field of every record must pass, and an empty recordset passes. Values are parsed
+		/// using the type of their field.
 		/// </summary>
 		private bool IsInRange(
 			object val,
@@ -174,19 +174,26 @@ namespace BravaNor.Framework.Assertion.Xml
 				IEnumerable<XElement> valResultset = (IEnumerable<XElement>)val;
 				foreach (XElement elmt in valResultset)
 				{
-					if (!AssertionHelper.IsInRange2(
-												elmt.Value,
-												valMetaList[0].FieldDataType,
-												valPlugin,
-												lowValue,
-												highValue,
-												includeLowValue,
-												includeHighValue,
-												checker))
+					// Each field of the row is tested with its own field's type.
+					foreach (XElement field in elmt.Elements())
 					{
-						isInRange = false;
-						break;
+						FieldMetaData fieldMeta = valMetaList.Find(m => m.ActualOutputUpperName == field.Name.LocalName) ?? valMetaList[0];
+						if (!AssertionHelper.IsInRange2(
+													field.Value,
+													fieldMeta.FieldDataType,
+													valPlugin,
+													lowValue,
+													highValue,
+													includeLowValue,
+													includeHighValue,
+													checker))
+						{
+							isInRange = false;
+							break;
+						}
 					}
+					if (!isInRange)
+						break;
 				}
 			}
 			else if (AssertionHelper.IsNumber(val, valMetaList[0].FieldDataType, valPlugin))

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
 
 
 namespace BravaNor.Framework.Assertion.Xml
@@ -10,11 +13,22 @@ namespace BravaNor.Framework.Assertion.Xml
             return new DecimalRangeChecker(DecimalRangeCheckerPool.DecimalIsEqual);
         }
 
+        /// <summary>
+        /// A recordset is reduced to its row count. For example, 3 becomes "[3,3]".
+        /// </summary>
         public override string ConvertExpectedToInterval(object expected)
         {
-            // For example, 3 becomes "[3,3]".
+            string countValueStr;
+            if (AssertionHelper.IsEnumerable(expected))
+            {
+                countValueStr = ((IEnumerable<XElement>)expected).Count().ToString();
+            }
+            else
+            {
+                countValueStr = expected.ToString();
+            }
             string formatStr = "[{0},{1}]";
-            string intervalStr = String.Format(formatStr, expected.ToString(), expected.ToString());
+            string intervalStr = String.Format(formatStr, countValueStr, countValueStr);
             return intervalStr;
         }
     }
