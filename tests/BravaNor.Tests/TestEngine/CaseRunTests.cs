@@ -1,0 +1,220 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BravaNor.Framework.TestEngine;
+using Npgsql;
+using Xunit;
+
+namespace BravaNor.Tests.TestEngine
+{
+    [Collection("CaseRuns")]
+    public class CaseRunTests
+    {
+        private const string MySqlItems = @"<anyDatabaseTest>
+  <dbConnections>" + CaseRuns.MySqlConnection + @"</dbConnections>
+  <sqlDeclarations>
+    <sqlDeclaration alias='create' connectionName='my'><sql>create table if not exists run_my_items (id int, name varchar(20))</sql></sqlDeclaration>
+    <sqlDeclaration alias='clear' connectionName='my'><sql>delete from run_my_items</sql></sqlDeclaration>
+    <sqlDeclaration alias='insert' connectionName='my'><sql>insert into run_my_items values (@id, @name)</sql>
+      <arguments><argument name='@id' direction='in' type='int' /><argument name='@name' direction='in' type='varchar' size='20' /></arguments></sqlDeclaration>
+    <sqlDeclaration alias='items' connectionName='my'><sql>select id, name from run_my_items</sql>
+      <arguments><argument name='RS' direction='anonymousOut' type='recordset' /></arguments></sqlDeclaration>
+    <sqlDeclaration alias='expected' connectionName='my'><sql>select 2 as id, @second as name union all select 1, 'a'</sql>
+      <arguments><argument name='@second' direction='in' type='varchar' size='20' /><argument name='RS' direction='anonymousOut' type='recordset' /></arguments></sqlDeclaration>
+  </sqlDeclarations>
+  <unitTests>
+    <unitTest name='same' assertion='SetEqual'>
+      <setup>
+        <statement statementAlias='create' /><statement statementAlias='clear' />
+        <statement statementAlias='insert'><inputArguments><argument name='@id' value='1' /><argument name='@name' value='a' /></inputArguments></statement>
+        <statement statementAlias='insert'><inputArguments><argument name='@id' value='2' /><argument name='@name' value='b' /></inputArguments></statement>
+      </setup>
+      <targetResultset statementAlias='items' outputArgument='RS' />
+      <referResultset statementAlias='expected' outputArgument='RS'><inputArguments><argument name='@second' value='b' /></inputArguments></referResultset>
+    </unitTest>
+    <unitTest name='different' assertion='SetEqual'>
+      <targetResultset statementAlias='items' outputArgument='RS' />
+      <referResultset statementAlias='expected' outputArgument='RS'><inputArguments><argument name='@second' value='c' /></inputArguments></referResultset>
+      <teardown><statement statementAlias='clear' /></teardown>
+    </unitTest>
+  </unitTests>
+  <perfTests>
+    <perfTest name='timing' statementAlias='expected' outputArgument='RS'><inputArguments><argument name='@second' value='b' /></inputArguments></perfTest>
+  </perfTests>
+</anyDatabaseTest>";
+
+        [Fact]
+        public void MariaDbCasePassesAndFailsAndIsExportedWithoutRerun()
+        {
+            CaseFileLoader loader = CaseRuns.Load(MySqlItems);
+            Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(loader, CaseRunType.Normal);
+
+            Assert.Equal("same=Successful different=Failed", CaseRuns.States(runners));
+            CaseTestResult result = runners["same"].CaseExecuteResult;
+            Assert.False(result.ExportedFlag);
+            Assert.Equal(2, result.ListStatementResult.Count);
+            Assert.Equal(2, result.ListStatementResult[0].ListRecordsetExecutionResult[0].XElmtRecords.Count);
+
+            // Export only: the last run's results are written, nothing runs again.
+            var before = result.ListStatementResult[0];
+            runners["same"].Run(CaseRunType.OnlyExport, new StatusCollector());
+            Assert.Same(before, result.ListStatementResult[0]);
+            Assert.True(result.ExportedFlag);
+            Assert.Contains("<NAME>b</NAME>", File.ReadAllText(result.TargetRsltsetExportFile));
+            Assert.StartsWith(Path.Combine(Path.GetTempPath(), "BravaNor", "Export"), result.ReferRsltsetExportFile);
+            Assert.NotEqual(result.TargetRsltsetExportFile, result.ReferRsltsetExportFile);
+
+            // A fresh run starts unexported.
+            runners["same"].Run(CaseRunType.Normal, new StatusCollector());
+            Assert.False(result.ExportedFlag);
+            Assert.Equal(2, result.ListStatementResult.Count);
+        }
+
+        [Fact]
+        public void PerformanceCaseIsTimedAndStoresOnlyWhenExported()
+        {
+            PerfTestRunner runner = CaseRuns.Load(MySqlItems).LoadPerfCaseRunners().Single();
+            var notify = new StatusCollector();
+
+            runner.Run(CaseRunType.Normal, notify);
+            Assert.Equal(CaseTestState.Successful, runner.CaseExecuteResult.TestState);
+            Assert.True(runner.CaseExecuteResult.ListStatementResult[0].TotalMilliseconds > 0);
+            Assert.Null(runner.CaseExecuteResult.ListStatementResult[0].ListRecordsetExecutionResult[0].XElmtRecords);
+
+            runner.Run(CaseRunType.ExportedRun, notify);
+            Assert.Single(runner.CaseExecuteResult.ListStatementResult);
+            Assert.True(runner.CaseExecuteResult.ExportedFlag);
+            Assert.Contains("<ID>2</ID>", File.ReadAllText(runner.CaseExecuteResult.TargetRsltsetExportFile));
+            Assert.Equal(CaseRunPhase.AfterTestOver, notify.Updates.Last().TestPhase);
+        }
+
+        private const string PgCases = @"<anyDatabaseTest>
+  <dbConnections>" + CaseRuns.MySqlConnection + CaseRuns.PgConnection + @"</dbConnections>
+  <sqlDeclarations>
+    <sqlDeclaration alias='myCreate' connectionName='my'><sql>create table if not exists run_my_days (day date, amount decimal(8,2))</sql></sqlDeclaration>
+    <sqlDeclaration alias='myClear' connectionName='my'><sql>delete from run_my_days</sql></sqlDeclaration>
+    <sqlDeclaration alias='myInsert' connectionName='my'><sql>insert into run_my_days values (@day, @amount)</sql>
+      <arguments><argument name='@day' direction='in' type='date' /><argument name='@amount' direction='in' type='decimal' /></arguments></sqlDeclaration>
+    <sqlDeclaration alias='myDays' connectionName='my'><sql>select day, amount from run_my_days</sql>
+      <arguments><argument name='RS' direction='anonymousOut' type='recordset' /></arguments></sqlDeclaration>
+    <sqlDeclaration alias='pgInsert' connectionName='pg'><sql>insert into run_pg_days values (:day, :amount)</sql>
+      <arguments><argument name=':day' direction='in' type='date' /><argument name=':amount' direction='in' type='numeric' /></arguments></sqlDeclaration>
+    <sqlDeclaration alias='pgDays' connectionName='pg'><sql>select day, amount from run_pg_days where day >= :since</sql>
+      <arguments><argument name=':since' direction='in' type='date' /><argument name='RS' direction='anonymousOut' type='recordset' /></arguments></sqlDeclaration>
+    <sqlDeclaration alias='pgCount' connectionName='pg'><sql>select count(*) from run_pg_days</sql>
+      <arguments><argument name='CNT' direction='out' type='int' /></arguments></sqlDeclaration>
+  </sqlDeclarations>
+  <procDeclarations>
+    <procDeclaration alias='pgTotal' procedureName='run_pg_total' connectionName='pg'>
+      <arguments><argument name='p_since' direction='in' type='date' /><argument name='p_total' direction='out' type='numeric' /></arguments></procDeclaration>
+  </procDeclarations>
+  <unitTests>
+    <unitTest name='pumped' assertion='SetEqual' testInSandbox='true'>
+      <setup>
+        <statement statementAlias='myCreate' /><statement statementAlias='myClear' />
+        <statement statementAlias='myInsert'><inputArguments><argument name='@day' value='03/01/2026' dateTimeFormat='dd/MM/yyyy' /><argument name='@amount' value='1.25' /></inputArguments></statement>
+        <statement statementAlias='myInsert'><inputArguments><argument name='@day' value='04/01/2026' dateTimeFormat='dd/MM/yyyy' /><argument name='@amount' value='2.50' /></inputArguments></statement>
+        <dataPump>
+          <pumpSourceStatement statementAlias='myDays' outputArgument='RS' />
+          <pumpDestinationStatement statementAlias='pgInsert'><inputArguments>
+            <argument name=':day' value='DAY' valueIsReferFieldName='true' /><argument name=':amount' value='AMOUNT' valueIsReferFieldName='true' />
+          </inputArguments></pumpDestinationStatement>
+        </dataPump>
+      </setup>
+      <targetResultset statementAlias='pgDays' outputArgument='RS'><inputArguments><argument name=':since' value='2026-01-01' dateTimeFormat='yyyy-MM-dd' /></inputArguments></targetResultset>
+      <referResultset statementAlias='myDays' outputArgument='RS' />
+    </unitTest>
+    <unitTest name='total' assertion='DecimalElementIsEqual' testInSandbox='true'>
+      <setup>
+        <statement statementAlias='pgInsert'><inputArguments><argument name=':day' value='2026-02-01' /><argument name=':amount' value='4.00' /></inputArguments></statement>
+      </setup>
+      <targetResultset statementAlias='pgTotal' outputArgument='p_total'><inputArguments><argument name='p_since' value='2026-01-01' /></inputArguments></targetResultset>
+      <referResultset statementAlias='pgCount' outputArgument='CNT' />
+    </unitTest>
+  </unitTests>
+</anyDatabaseTest>";
+
+        private static void PreparePg()
+        {
+            using (var conn = new NpgsqlConnection(TestDatabases.PostgreSql))
+            {
+                conn.Open();
+                new NpgsqlCommand("create table if not exists run_pg_days (day date, amount numeric(8,2));"
+                    + "create or replace function run_pg_total(p_since date, out p_total numeric) as "
+                    + "'select coalesce(sum(amount), 0) from run_pg_days where day >= p_since' language sql;"
+                    + "delete from run_pg_days", conn).ExecuteNonQuery();
+            }
+        }
+
+        private static long PgRowCount()
+        {
+            using (var conn = new NpgsqlConnection(TestDatabases.PostgreSql))
+            {
+                conn.Open();
+                return (long)new NpgsqlCommand("select count(*) from run_pg_days", conn).ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void PostgreSqlCasesWithPumpInSandboxPassAndFailAndLeaveNoRows()
+        {
+            PreparePg();
+            Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(CaseRuns.Load(PgCases), CaseRunType.Normal);
+
+            // The pump copied both MariaDB rows (dates bound with their formats); the total 4.00
+            // of the procedure's out parameter is not the row count 1.
+            Assert.Equal("pumped=Successful total=Failed", CaseRuns.States(runners));
+            Assert.Equal("4.00", runners["total"].CaseExecuteResult.ListStatementResult[0].ListScalarExecutionResult[0].ScalarValue);
+            Assert.Equal(0, PgRowCount());
+        }
+
+        [Fact]
+        public void EditionWithoutSandboxLeavesTheCaseUncertainAndUnrun()
+        {
+            PreparePg();
+            CaseFileLoader loader = CaseRuns.Load(PgCases);
+            RuntimeInfo.GetInstance().SoftwareEditionOption.TestInSandboxEnabled = false;
+            Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(loader, CaseRunType.Normal);
+
+            Assert.Equal("pumped=Uncertain total=Uncertain", CaseRuns.States(runners));
+            Assert.Empty(runners["total"].CaseExecuteResult.ListStatementResult);
+            Assert.Equal(0, PgRowCount());
+        }
+
+        [Fact]
+        public void StopLeavesTheCaseUncertainAndTheReportCountsIt()
+        {
+            UnitTestRunner runner = CaseRuns.Load(MySqlItems).LoadUnitCaseRunners().First();
+            var report = new TestReport();
+            report.BeginReport();
+            RuntimeInfo.GetInstance().Interrupted = true;
+            try
+            {
+                runner.Run(CaseRunType.Normal, new StatusCollector());
+            }
+            finally
+            {
+                RuntimeInfo.GetInstance().Interrupted = false;
+            }
+            report.EndTestCase(runner);
+            report.EndReport();
+
+            Assert.Equal(CaseTestState.Uncertain, runner.CaseExecuteResult.TestState);
+            Assert.Equal(CaseTestState.Uncertain, report.GetUnitTestsOverallTestState());
+            Assert.Equal(CaseTestState.NotRunYet, report.GetPerfTestsOverallTestState());
+            Assert.Contains("Unit tests: 1 run, 0 successful, 0 failed, 1 uncertain.", report.ToString());
+        }
+
+        [Fact]
+        public void ConnectionErrorFailsTheCaseWithTheProviderMessage()
+        {
+            string content = MySqlItems.Replace("Port=3306", "Port=1");
+            Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(CaseRuns.Load(content), CaseRunType.ExportedRun);
+
+            CaseTestResult result = runners["different"].CaseExecuteResult;
+            Assert.Equal(CaseTestState.Failed, result.TestState);
+            Assert.False(string.IsNullOrEmpty(result.ErrorMessage));
+            Assert.False(result.ExportedFlag);
+        }
+    }
+}
