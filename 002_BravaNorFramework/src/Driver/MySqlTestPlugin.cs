@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
+using MySql.Data.MySqlClient;
+using BravaNor.Framework.Common;
 using BravaNor.Framework.DbObject;
 using BravaNor.Utils.Db;
 using BravaNor.Framework.Driver.FieldPersistence;
@@ -9,7 +13,7 @@ namespace BravaNor.Framework.Driver
 	public class MySqlTestPlugin : ITestDataSource
 	{
 		/// <summary>
-		/// A default command timeout of -1.
+		/// A default command timeout of -1: the provider's own default stays.
 		/// </summary>
 		private const int DEFAULT_CMD_TIMEOUT = -1;
 
@@ -32,39 +36,130 @@ namespace BravaNor.Framework.Driver
 			get { return this.fieldPersistence; }
 		}
 
+		/// <summary>
+		/// The argument type name of a case file used as a result set: MySQL returns result sets
+		/// anonymously, never through a parameter.
+		/// </summary>
+		private const string RECORDSET = "RECORDSET";
+
+		/// <summary>
+		/// Maps an argument type name from a case file to a MySqlDbType code. Matching ignores case
+		/// and surrounding whitespace; MySqlDbType names (VarChar, Int32, NewDecimal...) and the SQL
+		/// names below are accepted; unknown names become VarChar.
+		/// </summary>
+		private int GetArgumentType(string argumentTypeText)
+		{
+			var sqlTypeNames = new Dictionary<string, MySqlDbType>
+			{
+				{ "INT", MySqlDbType.Int32 },
+				{ "INTEGER", MySqlDbType.Int32 },
+				{ "BIGINT", MySqlDbType.Int64 },
+				{ "SMALLINT", MySqlDbType.Int16 },
+				{ "MEDIUMINT", MySqlDbType.Int24 },
+				{ "TINYINT", MySqlDbType.Byte },
+				{ "NUMERIC", MySqlDbType.Decimal },
+				{ "REAL", MySqlDbType.Double },
+				{ "CHAR", MySqlDbType.String },
+				{ "VARBINARY", MySqlDbType.VarBinary }
+			};
+			string argTypeName = argumentTypeText.Trim().ToUpperInvariant();
+			MySqlDbType specificDbType;
+			if (!sqlTypeNames.TryGetValue(argTypeName, out specificDbType)
+				&& !(Enum.TryParse(argTypeName, true, out specificDbType) && Enum.IsDefined(typeof(MySqlDbType), specificDbType)))
+			{
+				specificDbType = MySqlDbType.VarChar;
+			}
+			return (int)specificDbType;
+		}
+
 		public DateTime GetDbServerTime(DbConnection conn)
 		{
-			throw new NotImplementedException("issue 5");
+			// The database server clock, not the client's.
+			DbCommand cmd = new MySqlCommand();
+			cmd.Connection = conn;
+			cmd.CommandType = CommandType.Text;
+			cmd.CommandText = "select now()";
+			return Convert.ToDateTime(cmd.ExecuteScalar());
 		}
 
 		public bool IsRecordsetTypeArgument(string argumentTypeText)
 		{
-			throw new NotImplementedException("issue 5");
+			return string.Equals(argumentTypeText.Trim(), RECORDSET, StringComparison.OrdinalIgnoreCase);
 		}
 
 		public bool IsRecordsetTypeParameter(DbParameter param)
 		{
-			throw new NotImplementedException("issue 5");
+			// No MySQL parameter carries a result set.
+			return false;
 		}
 
 		public DbConnection CreateConnection(string connString)
 		{
-			throw new NotImplementedException("issue 5");
+			return new MySqlConnection(connString);
 		}
 
+		/// <summary>
+		/// The command has no connection or text yet. Anonymous outputs and recordset arguments
+		/// are the statement's result sets, read from the command's reader, and get no parameter.
+		/// </summary>
 		public DbCommand PrepareCommand(IStatementDeclaration statement)
 		{
-			throw new NotImplementedException("issue 5");
+			DbCommand cmd = new MySqlCommand();
+			cmd.CommandType = statement.CommandType;
+			if (DEFAULT_CMD_TIMEOUT >= 0)
+				cmd.CommandTimeout = DEFAULT_CMD_TIMEOUT;
+
+			MySqlParameter param;
+			foreach (var item in statement.ListArgument)
+			{
+				if (item.Direction != ArgumentDirection.ClientSide && item.Direction != ArgumentDirection.AnonymousOutput
+					&& !item.IsSqlStmtResultArg && !IsRecordsetTypeArgument(item.TypeStr))
+				{
+					param = new MySqlParameter();
+					param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
+					param.MySqlDbType = (MySqlDbType)GetArgumentType(item.TypeStr);
+					param.Size = item.Size;
+					param.ParameterName = NormalizeArgumentName(item.Name);
+					cmd.Parameters.Add(param);
+				}
+			}
+			return cmd;
 		}
 
 		public void UpdateCommandText(DbCommand cmd, string newCmdText)
 		{
-			throw new NotImplementedException("issue 5");
+			cmd.CommandText = newCmdText.Trim();
+			if (cmd.CommandType == CommandType.Text)
+			{
+				cmd.CommandText = SqlTextHelper.RightTrimCharacter(cmd.CommandText, ';');
+			}
 		}
 
+		/// <summary>
+		/// Dates are parsed with dateTimeFormat (freely when it is empty); every other type gets the
+		/// raw string, which MySQL converts to the parameter's type.
+		/// </summary>
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
-			throw new NotImplementedException("issue 5");
+			MySqlParameter p = (MySqlParameter)(object)param;
+			if ((p.MySqlDbType == MySqlDbType.Date)
+				|| (p.MySqlDbType == MySqlDbType.DateTime)
+				|| (p.MySqlDbType == MySqlDbType.Timestamp)
+				|| (p.MySqlDbType == MySqlDbType.Newdate))
+			{
+				if (string.IsNullOrEmpty(dateTimeFormat))
+				{
+					p.Value = DateTimeParser.ParseUtc(value);
+				}
+				else
+				{
+					p.Value = DateTimeParser.ParseExactUtc(value, dateTimeFormat);
+				}
+			}
+			else
+			{
+				p.Value = value;
+			}
 		}
 
 		public string NormalizeArgumentName(string argumentName)

@@ -1,54 +1,124 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using MySql.Data.MySqlClient;
 
 namespace BravaNor.Framework.Driver.FieldPersistence
 {
+    /// <summary>
+    /// Maps MySql.Data types to text and numbers. Type codes are MySqlDbType values cast to int.
+    /// MySQL returns result sets anonymously, so no type code is a recordset.
+    /// </summary>
     public class MySqlFieldPersistence : IFieldPersistence
     {
+        private static readonly List<int> numberTypes = new List<int>
+        {
+            (int)MySqlDbType.Decimal,
+            (int)MySqlDbType.NewDecimal,
+            (int)MySqlDbType.Byte,
+            (int)MySqlDbType.Int16,
+            (int)MySqlDbType.Int24,
+            (int)MySqlDbType.Int32,
+            (int)MySqlDbType.Int64,
+            (int)MySqlDbType.UByte,
+            (int)MySqlDbType.UInt16,
+            (int)MySqlDbType.UInt24,
+            (int)MySqlDbType.UInt32,
+            (int)MySqlDbType.UInt64,
+            (int)MySqlDbType.Float,
+            (int)MySqlDbType.Double,
+            (int)MySqlDbType.Year
+        };
+
+        private static readonly List<int> stringTypes = new List<int>
+        {
+            (int)MySqlDbType.VarChar,
+            (int)MySqlDbType.VarString,
+            (int)MySqlDbType.String,
+            (int)MySqlDbType.TinyText,
+            (int)MySqlDbType.MediumText,
+            (int)MySqlDbType.LongText,
+            (int)MySqlDbType.Text,
+            (int)MySqlDbType.Enum,
+            (int)MySqlDbType.Set
+        };
+
         public List<int> ListSupportedScalarDataType
         {
-            get { throw new NotImplementedException("issue 5"); }
+            get
+            {
+                List<int> types = new List<int>(numberTypes);
+                types.AddRange(stringTypes);
+                types.AddRange(new[]
+                {
+                    (int)MySqlDbType.Date,
+                    (int)MySqlDbType.DateTime,
+                    (int)MySqlDbType.Newdate,
+                    (int)MySqlDbType.Timestamp,
+                    (int)MySqlDbType.Time,
+                    (int)MySqlDbType.Bit,
+                    (int)MySqlDbType.Guid,
+                    (int)MySqlDbType.JSON
+                });
+                return types;
+            }
         }
 
         public List<int> ListSupportedRecordsetDataType
         {
-            get { throw new NotImplementedException("issue 5"); }
+            get { return new List<int>(); }
         }
 
         public int NumberTypeWhenParseLiteral
         {
-            get { throw new NotImplementedException("issue 5"); }
+            get { return (int)MySqlDbType.Decimal; }
         }
 
         public string ConvertToString(object value, int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            if (!ListSupportedScalarDataType.Contains(valueType))
+            {
+                throw new NotSupportedException(string.Format("{0} type is not supported.", ((MySqlDbType)valueType).ToString()));
+            }
+            return FieldPersistenceHelper.SafeConvertToString(value);
         }
 
+        /// <summary>
+        /// Numeric types only; parses with the current culture, as the other persistences.
+        /// </summary>
         public decimal RestoreStringToDecimal(string valueStr, int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            if (!numberTypes.Contains(valueType))
+                throw new NotSupportedException(string.Format("{0} type is not supported.", ((MySqlDbType)valueType).ToString()));
+            return Convert.ToDecimal(valueStr);
         }
 
         public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            if (!numberTypes.Contains(valueType))
+                throw new NotSupportedException(string.Format("{0} type is not supported.", ((MySqlDbType)valueType).ToString()));
+            return Devart.Data.Oracle.OracleNumber.Parse(valueStr);
         }
 
+        /// <summary>
+        /// The reader must be a MySqlDataReader; the code is the column's ProviderType in the schema
+        /// table, -1 when it has none.
+        /// </summary>
         public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
         {
-            throw new NotImplementedException("issue 5");
+            MySqlDataReader mdr = (MySqlDataReader)(object)dataReader;
+            object providerType = mdr.GetSchemaTable().Rows[columnIndex]["ProviderType"];
+            return (providerType == null || providerType is DBNull) ? -1 : Convert.ToInt32(providerType);
         }
 
         public int GetSpecificDbType(DbParameter dbParam)
         {
-            throw new NotImplementedException("issue 5");
+            return (int)((MySqlParameter)(object)dbParam).MySqlDbType;
         }
 
         public bool IsStringType(int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            return stringTypes.Contains(valueType);
         }
     }
 }

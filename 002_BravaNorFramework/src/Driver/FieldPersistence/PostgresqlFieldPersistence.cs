@@ -95,8 +95,8 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         }
 
         /// <summary>
-        /// Interval is listed as numeric here, so an interval's text form must parse as a decimal,
-        /// otherwise Convert.ToDecimal throws FormatException.
+        /// Interval is listed as numeric here: Npgsql reads it as a TimeSpan, whose text
+        /// ("1.00:00:00") counts as its number of seconds.
         /// </summary>
         public decimal RestoreStringToDecimal(string valueStr, int valueType)
         {
@@ -111,9 +111,10 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 case NpgsqlDbType.Numeric:
                 case NpgsqlDbType.Real:
                 case NpgsqlDbType.Smallint:
-                case NpgsqlDbType.Interval:
                     // Parses with the current culture, the same as the Oracle version.
                     return Convert.ToDecimal(valueStr);
+                case NpgsqlDbType.Interval:
+                    return (decimal)TimeSpan.Parse(valueStr).TotalSeconds;
                 default:
                     throw new NotSupportedException(string.Format("{0} type is not supported.", ot.ToString()));
             }
@@ -132,10 +133,11 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 case NpgsqlDbType.Numeric:
                 case NpgsqlDbType.Real:
                 case NpgsqlDbType.Smallint:
-                case NpgsqlDbType.Interval:
                     // Parses through the Devart OracleNumber even for PostgreSQL, so wide numeric
                     // values can be compared in one type across both databases.
                     return Devart.Data.Oracle.OracleNumber.Parse(valueStr);
+                case NpgsqlDbType.Interval:
+                    return new Devart.Data.Oracle.OracleNumber(RestoreStringToDecimal(valueStr, valueType));
                 default:
                     throw new NotSupportedException(string.Format("{0} type is not supported.", ot.ToString()));
             }
