@@ -5,7 +5,6 @@ namespace BravaNor.Framework.DbObject
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.Xml.Linq;
-    using Npgsql;
     using BravaNor.Framework.CaseFile;
     using BravaNor.Framework.Driver;
     using BravaNor.Framework.Storage;
@@ -99,7 +98,7 @@ namespace BravaNor.Framework.DbObject
                 // A PostgreSQL refcursor lives only inside a transaction: outside a sandbox the
                 // statement gets its own, committed once the cursors are fetched.
                 DbTransaction cursorTransaction = null;
-                if (cmd.Transaction == null && cmd is NpgsqlCommand && listReturnResultsetArgument.Count > 0)
+                if (cmd.Transaction == null && TestDataSource is PostgresqlTestPlugin && listReturnResultsetArgument.Count > 0)
                 {
                     cursorTransaction = conn.BeginTransaction();
                     cmd.Transaction = cursorTransaction;
@@ -223,15 +222,10 @@ namespace BravaNor.Framework.DbObject
                     using (DbDataReader reader = (DbDataReader)param.Value)
                         SaveRecordset(arg, reader);
                 }
-                else if (cmd is NpgsqlCommand)
+                else if (TestDataSource is PostgresqlTestPlugin)
                 {
-                    using (DbCommand fetch = cmd.Connection.CreateCommand())
-                    {
-                        fetch.Transaction = cmd.Transaction;
-                        fetch.CommandText = "FETCH ALL IN \"" + param.Value.ToString().Replace("\"", "\"\"") + "\"";
-                        using (DbDataReader reader = fetch.ExecuteReader())
-                            SaveRecordset(arg, reader);
-                    }
+                    using (DbDataReader reader = PostgresqlTestPlugin.FetchRefcursor(cmd, param))
+                        SaveRecordset(arg, reader);
                 }
             }
             foreach (StatementArgument arg in listReturnValueArgument)

@@ -208,7 +208,7 @@ namespace BravaNor.Tests.TestEngine
         [Fact]
         public void ConnectionErrorFailsTheCaseWithTheProviderMessage()
         {
-            string content = MySqlItems.Replace("Port=3306", "Port=1");
+            string content = MySqlItems.Replace("'{0}'", "'Server=127.0.0.1;Port=1;Database=none;User ID=none;Password=none'");
             Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(CaseRuns.Load(content), CaseRunType.ExportedRun);
 
             CaseTestResult result = runners["different"].CaseExecuteResult;
