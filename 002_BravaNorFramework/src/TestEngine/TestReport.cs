@@ -154,7 +154,7 @@ namespace BravaNor.Framework.TestEngine
 		}
 
 		/// <summary>
-		/// The summary text, e.g. "Unit tests: 3 run, 2 successful, 1 failed, 0 uncertain." with the
+		/// The summary text, e.g. "Unit tests: 2 successful, 1 failed, 0 uncertain, 0 not run." with the
 		/// names of the failed and uncertain cases, the performance tests likewise, and the times.
 		/// </summary>
 		public override string ToString()
@@ -173,7 +173,7 @@ namespace BravaNor.Framework.TestEngine
 		{
 			if (runners.Count == 0)
 				return;
-			text.AppendLine(string.Format("{0}: {1} run, {2} successful, {3} failed, {4} uncertain.", title, runners.Count, successful, failed, uncertain));
+			text.AppendLine(string.Format("{0}: {1} successful, {2} failed, {3} uncertain, {4} not run.", title, successful, failed, uncertain, runners.Count - successful - failed - uncertain));
 			foreach (TestRunnerBase runner in runners)
 			{
 				CaseTestResult result = runner.CaseExecuteResult;

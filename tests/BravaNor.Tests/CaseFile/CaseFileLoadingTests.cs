@@ -58,7 +58,7 @@ namespace BravaNor.Tests.CaseFile
             Assert.True(parser.XmlIsValid, parser.ValidationError);
             Assert.Equal(new[] { "mariadb", "postgres" }, parser.ListDbConnCofig.Select(c => c.ConnectionName));
             Assert.Equal(new[] { "MySql.Data.MySqlClient", "Npgsql" }, parser.ListDbConnCofig.Select(c => c.ProviderName));
-            Assert.Equal(12, parser.ListStatement.Count);
+            Assert.Equal(13, parser.ListStatement.Count);
 
             // Declarations: names normalized per provider, directions parsed, SQL result arguments.
             IStatementDeclaration insert = parser.ListStatement.Single(s => s.Alias == "myInsertOrder");
@@ -78,7 +78,8 @@ namespace BravaNor.Tests.CaseFile
             Assert.False(proc.ListArgument[1].IsSqlStmtResultArg);
 
             // Unit cases.
-            Assert.Equal(new[] { "OrdersOfAliceSameOnBothServers", "AliceHasTwoOrders", "BobTotalIsNotAlices" },
+            Assert.Equal(new[] { "OrdersOfAliceSameOnBothServers", "AliceHasTwoOrders", "BobTotalIsNotAlices",
+                                 "AliceOrdersAreNotBobs", "BobTotalUpToTen", "AliceTotalUpToTen" },
                          parser.ListUnitTestCase.Select(c => c.TestCaseName));
             UnitTestCase pumped = parser.ListUnitTestCase[0];
             Assert.Equal("SetEqual", pumped.Assertion.ToString());
@@ -118,7 +119,7 @@ namespace BravaNor.Tests.CaseFile
             Assert.NotNull(parser.FileNavigator.SelectDbConn("POSTGRES"));
             Assert.NotNull(parser.FileNavigator.SelectProcedureDeclaration("pgOrderTotal"));
             Assert.Null(parser.FileNavigator.SelectSqlDeclaration("pgOrderTotal"));
-            Assert.Equal("Loaded 3 of 3 unit cases and 1 of 1 performance cases.", notify.Reports.Single().ToString());
+            Assert.Equal("Loaded 6 of 6 unit cases and 1 of 1 performance cases.", notify.Reports.Single().ToString());
 
             // One runner per case.
             var loader = new CaseFileLoader(parser);

@@ -44,6 +44,31 @@ namespace BravaNor.Tests.TestEngine
 </anyDatabaseTest>";
 
         [Fact]
+        public void SampleRunsWithTheRightStatesResultFilesAndReport()
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "samples", "SampleCases.xml")))
+                dir = Path.GetDirectoryName(dir);
+            CaseFileLoader loader = CaseRuns.LoadFile(Path.Combine(dir, "samples", "SampleCases.xml"));
+            var report = new TestReport();
+            report.BeginReport();
+            Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(loader, CaseRunType.ExportedRun);
+            PerfTestRunner perf = loader.LoadPerfCaseRunners().Single();
+            perf.Run(CaseRunType.Normal, new StatusCollector());
+            foreach (TestRunnerBase runner in runners.Values.Cast<TestRunnerBase>().Concat(new[] { perf }))
+                report.EndTestCase(runner);
+            report.EndReport();
+
+            Assert.Equal("OrdersOfAliceSameOnBothServers=Successful AliceHasTwoOrders=Successful BobTotalIsNotAlices=NotRunYet "
+                + "AliceOrdersAreNotBobs=Failed BobTotalUpToTen=Successful AliceTotalUpToTen=Failed", CaseRuns.States(runners));
+            Assert.Equal(CaseTestState.Successful, perf.CaseExecuteResult.TestState);
+            Assert.True(File.Exists(runners["AliceTotalUpToTen"].CaseExecuteResult.TargetRsltsetExportFile));
+            Assert.Contains("<resultsetData>(0,10]</resultsetData>", File.ReadAllText(runners["AliceTotalUpToTen"].CaseExecuteResult.ReferRsltsetExportFile));
+            Assert.Equal(CaseTestState.Failed, report.GetUnitTestsOverallTestState());
+            Assert.StartsWith("Unit tests: 3 successful, 2 failed, 0 uncertain, 1 not run.", report.ToString());
+        }
+
+        [Fact]
         public void MariaDbCasePassesAndFailsAndIsExportedWithoutRerun()
         {
             CaseFileLoader loader = CaseRuns.Load(MySqlItems);
@@ -202,7 +227,7 @@ namespace BravaNor.Tests.TestEngine
             Assert.Equal(CaseTestState.Uncertain, runner.CaseExecuteResult.TestState);
             Assert.Equal(CaseTestState.Uncertain, report.GetUnitTestsOverallTestState());
             Assert.Equal(CaseTestState.NotRunYet, report.GetPerfTestsOverallTestState());
-            Assert.Contains("Unit tests: 1 run, 0 successful, 0 failed, 1 uncertain.", report.ToString());
+            Assert.Contains("Unit tests: 0 successful, 0 failed, 1 uncertain, 0 not run.", report.ToString());
         }
 
         [Fact]

@@ -47,11 +47,16 @@ namespace BravaNor.Tests.TestEngine
 
         public static CaseFileLoader Load(string content)
         {
-            TestEdition.StartEvaluation();
             string dir = Path.Combine(Path.GetTempPath(), "bravanor-run-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string path = Path.Combine(dir, "cases.xml");
             File.WriteAllText(path, string.Format(content, TestDatabases.MySql, TestDatabases.PostgreSql));
+            return LoadFile(path);
+        }
+
+        public static CaseFileLoader LoadFile(string path)
+        {
+            TestEdition.StartEvaluation();
             CaseFileParser parser = new CaseFileParser(null, path);
             Assert.True(parser.XmlIsValid, parser.ValidationError);
             return new CaseFileLoader(parser);
