@@ -128,10 +128,14 @@ namespace BravaNor.Tests.TestEngine
       <arguments><argument name=':since' direction='in' type='date' /><argument name='RS' direction='anonymousOut' type='recordset' /></arguments></sqlDeclaration>
     <sqlDeclaration alias='pgCount' connectionName='pg'><sql>select count(*) from run_pg_days</sql>
       <arguments><argument name='CNT' direction='out' type='int' /></arguments></sqlDeclaration>
+    <sqlDeclaration alias='pgThree' connectionName='pg'><sql>select 3</sql>
+      <arguments><argument name='CNT' direction='out' type='int' /></arguments></sqlDeclaration>
   </sqlDeclarations>
   <procDeclarations>
     <procDeclaration alias='pgTotal' procedureName='run_pg_total' connectionName='pg'>
       <arguments><argument name='p_since' direction='in' type='date' /><argument name='p_total' direction='out' type='numeric' /></arguments></procDeclaration>
+    <procDeclaration alias='pgCursor' procedureName='run_pg_cursor' connectionName='pg'>
+      <arguments><argument name='p_n' direction='in' type='int' /><argument name='p_rs' direction='out' type='refcursor' /></arguments></procDeclaration>
   </procDeclarations>
   <unitTests>
     <unitTest name='pumped' assertion='SetEqual' testInSandbox='true'>
@@ -156,6 +160,10 @@ namespace BravaNor.Tests.TestEngine
       <targetResultset statementAlias='pgTotal' outputArgument='p_total'><inputArguments><argument name='p_since' value='2026-01-01' /></inputArguments></targetResultset>
       <referResultset statementAlias='pgCount' outputArgument='CNT' />
     </unitTest>
+    <unitTest name='cursor' assertion='RecordCountIsEqual'>
+      <targetResultset statementAlias='pgCursor' outputArgument='p_rs'><inputArguments><argument name='p_n' value='3' /></inputArguments></targetResultset>
+      <referResultset statementAlias='pgThree' outputArgument='CNT' />
+    </unitTest>
   </unitTests>
 </anyDatabaseTest>";
 
@@ -167,6 +175,8 @@ namespace BravaNor.Tests.TestEngine
                 new NpgsqlCommand("create table if not exists run_pg_days (day date, amount numeric(8,2));"
                     + "create or replace function run_pg_total(p_since date, out p_total numeric) as "
                     + "'select coalesce(sum(amount), 0) from run_pg_days where day >= p_since' language sql;"
+                    + "create or replace function run_pg_cursor(p_n int, out p_rs refcursor) as "
+                    + "'begin open p_rs for select g from generate_series(1, p_n) g; end' language plpgsql;"
                     + "delete from run_pg_days", conn).ExecuteNonQuery();
             }
         }
@@ -187,8 +197,9 @@ namespace BravaNor.Tests.TestEngine
             Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(CaseRuns.Load(PgCases), CaseRunType.Normal);
 
             // The pump copied both MariaDB rows (dates bound with their formats); the total 4.00
-            // of the procedure's out parameter is not the row count 1.
-            Assert.Equal("pumped=Successful total=Failed", CaseRuns.States(runners));
+            // of the procedure's out parameter is not the row count 1; a refcursor outside a
+            // sandbox is fetched in the statement's own transaction.
+            Assert.Equal("pumped=Successful total=Failed cursor=Successful", CaseRuns.States(runners));
             Assert.Equal("4.00", runners["total"].CaseExecuteResult.ListStatementResult[0].ListScalarExecutionResult[0].ScalarValue);
             Assert.Equal(0, PgRowCount());
         }
@@ -201,7 +212,7 @@ namespace BravaNor.Tests.TestEngine
             RuntimeInfo.GetInstance().SoftwareEditionOption.TestInSandboxEnabled = false;
             Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(loader, CaseRunType.Normal);
 
-            Assert.Equal("pumped=Uncertain total=Uncertain", CaseRuns.States(runners));
+            Assert.Equal("pumped=Uncertain total=Uncertain cursor=Successful", CaseRuns.States(runners));
             Assert.Empty(runners["total"].CaseExecuteResult.ListStatementResult);
             Assert.Equal(0, PgRowCount());
         }
