@@ -8,7 +8,8 @@ namespace BravaNor.Tests.Assertion
     [Collection("CaseRuns")]
     public class AssertionRuleTests
     {
-        // name, assertion, target values, refer: a value list ("set") or a scalar text ("text").
+        // name, assertion, target values, refer: a value list ("set") or a scalar text ("text"),
+        // expected state[, target statement when not "set"].
         private static readonly string[][] Cases =
         {
             new[] { "setEqual", "SetEqual", "1,2,2,3", "set", "3,2,1,2", "Successful" },
@@ -30,17 +31,21 @@ namespace BravaNor.Tests.Assertion
             new[] { "rangeClosed", "DecimalElementIsInNumAxis", "1,2,3", "text", "[1,3]", "Successful" },
             new[] { "rangeToMax", "DecimalElementIsInNumAxis", "1,2,3", "text", "(0,max)", "Successful" },
             new[] { "notInRange", "!DecimalElementIsInNumAxis", "1,2,3", "text", "(3,5)", "Successful" },
+            // Each field of a row is tested on its own: 5 and 1 both lie in [1,10].
+            new[] { "rangeTwoFields", "DecimalElementIsInNumAxis", "5", "text", "[1,10]", "Successful", "pair" },
         };
 
         private static string CaseFile()
         {
             string cases = string.Concat(Cases.Select(c =>
                 "<unitTest name='" + c[0] + "' assertion='" + c[1] + "'>"
-                + "<targetResultset statementAlias='set' outputArgument='RS'><inputArguments><argument name=':v' value='" + c[2] + "' /></inputArguments></targetResultset>"
+                + "<targetResultset statementAlias='" + (c.Length > 6 ? c[6] : "set") + "' outputArgument='RS'><inputArguments><argument name=':v' value='" + c[2] + "' /></inputArguments></targetResultset>"
                 + "<referResultset statementAlias='" + c[3] + "' outputArgument='" + (c[3] == "set" ? "RS" : "V") + "'>"
                 + "<inputArguments><argument name=':v' value='" + c[4] + "' /></inputArguments></referResultset></unitTest>"));
             return "<anyDatabaseTest><dbConnections>" + CaseRuns.PgConnection + "</dbConnections><sqlDeclarations>"
                 + "<sqlDeclaration alias='set' connectionName='pg'><sql>select cast(unnest(string_to_array(:v, ',')) as int) as x</sql>"
+                + "<arguments><argument name=':v' direction='in' type='varchar' /><argument name='RS' direction='anonymousOut' type='recordset' /></arguments></sqlDeclaration>"
+                + "<sqlDeclaration alias='pair' connectionName='pg'><sql>select cast(:v as int) as a, 1 as b</sql>"
                 + "<arguments><argument name=':v' direction='in' type='varchar' /><argument name='RS' direction='anonymousOut' type='recordset' /></arguments></sqlDeclaration>"
                 + "<sqlDeclaration alias='text' connectionName='pg'><sql>select cast(:v as varchar)</sql>"
                 + "<arguments><argument name=':v' direction='in' type='varchar' /><argument name='V' direction='out' type='varchar' /></arguments></sqlDeclaration>"
