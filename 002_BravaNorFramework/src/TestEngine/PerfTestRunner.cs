@@ -28,6 +28,12 @@ namespace BravaNor.Framework.TestEngine
         public override void Run(CaseRunType runType, ITestCaseStatusNotify statusNotifier)
         {
             statusNotifier.TestRunner = this;
+            // After a Stop the cases still queued are left as they are.
+            if (RuntimeInfo.GetInstance().Interrupted)
+            {
+                Notify(statusNotifier, CaseRunPhase.AfterTestOver, null);
+                return;
+            }
             caseTestResult.ResetForRun();
             if (!testCase.IgnoreThis)
                 RunCase(PerfCaseRunEnv.GetRuntimeEnvironment(runType), statusNotifier);

@@ -217,28 +217,47 @@ namespace BravaNor.Tests.TestEngine
             Assert.Equal(0, PgRowCount());
         }
 
-        [Fact]
-        public void StopLeavesTheCaseUncertainAndTheReportCountsIt()
+        /// <summary>
+        /// Presses Stop while the case is in its setup.
+        /// </summary>
+        private class StoppingCollector : StatusCollector
         {
-            UnitTestRunner runner = CaseRuns.Load(MySqlItems).LoadUnitCaseRunners().First();
+            public override void UpdateStatus(TestCaseStatusNotifyEventArgs arg)
+            {
+                base.UpdateStatus(arg);
+                if (arg.TestPhase == CaseRunPhase.Setup)
+                    RuntimeInfo.GetInstance().Interrupted = true;
+            }
+        }
+
+        [Fact]
+        public void StopEndsTheRunningCaseUncertainAndLeavesTheQueuedOnesUnrun()
+        {
+            List<UnitTestRunner> runners = CaseRuns.Load(MySqlItems).LoadUnitCaseRunners();
+            var notify = new StoppingCollector();
             var report = new TestReport();
             report.BeginReport();
-            RuntimeInfo.GetInstance().Interrupted = true;
             try
             {
-                runner.Run(CaseRunType.Normal, new StatusCollector());
+                foreach (UnitTestRunner runner in runners)
+                {
+                    runner.Run(CaseRunType.Normal, notify);
+                    report.EndTestCase(runner);
+                }
             }
             finally
             {
                 RuntimeInfo.GetInstance().Interrupted = false;
             }
-            report.EndTestCase(runner);
             report.EndReport();
 
-            Assert.Equal(CaseTestState.Uncertain, runner.CaseExecuteResult.TestState);
+            Assert.Equal(CaseTestState.Uncertain, runners[0].CaseExecuteResult.TestState);
+            Assert.Empty(runners[0].CaseExecuteResult.ListStatementResult);
+            Assert.Equal(CaseTestState.NotRunYet, runners[1].CaseExecuteResult.TestState);
+            Assert.Equal(CaseRunPhase.AfterTestOver, notify.Updates.Last().TestPhase);
             Assert.Equal(CaseTestState.Uncertain, report.GetUnitTestsOverallTestState());
             Assert.Equal(CaseTestState.NotRunYet, report.GetPerfTestsOverallTestState());
-            Assert.Contains("Unit tests: 0 successful, 0 failed, 1 uncertain, 0 not run.", report.ToString());
+            Assert.StartsWith("Unit tests: 0 successful, 0 failed, 1 uncertain, 1 not run.", report.ToString());
         }
 
         [Fact]

@@ -25,7 +25,7 @@ namespace BravaNor.Tests.TestEngine
 
         public TestRunnerBase TestRunner { get; set; }
 
-        public void UpdateStatus(TestCaseStatusNotifyEventArgs arg)
+        public virtual void UpdateStatus(TestCaseStatusNotifyEventArgs arg)
         {
             Assert.Same(arg.TestRunner, TestRunner);
             Updates.Add(arg);
