@@ -37,37 +37,37 @@ namespace BravaNor.Framework.Driver
 
 		public DateTime GetDbServerTime(DbConnection conn)
 		{
-			throw new NotImplementedException("issue 5");
+			return this.excelOlePlugin.GetDbServerTime(conn);
 		}
 
 		public bool IsRecordsetTypeArgument(string argumentTypeText)
 		{
-			throw new NotImplementedException("issue 5");
+			return this.excelOlePlugin.IsRecordsetTypeArgument(argumentTypeText);
 		}
 
 		public bool IsRecordsetTypeParameter(DbParameter param)
 		{
-			throw new NotImplementedException("issue 5");
+			return this.excelOlePlugin.IsRecordsetTypeParameter(param);
 		}
 
 		public DbConnection CreateConnection(string connString)
 		{
-			throw new NotImplementedException("issue 5");
+			return this.excelOlePlugin.CreateConnection(connString);
 		}
 
 		public DbCommand PrepareCommand(IStatementDeclaration statement)
 		{
-			throw new NotImplementedException("issue 5");
+			return this.excelOlePlugin.PrepareCommand(statement);
 		}
 
 		public void UpdateCommandText(DbCommand cmd, string newCmdText)
 		{
-			throw new NotImplementedException("issue 5");
+			this.excelOlePlugin.UpdateCommandText(cmd, newCmdText);
 		}
 
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
-			throw new NotImplementedException("issue 5");
+			this.excelOlePlugin.AssignParameterValue(param, value, dateTimeFormat);
 		}
 
 		public string NormalizeArgumentName(string argumentName)

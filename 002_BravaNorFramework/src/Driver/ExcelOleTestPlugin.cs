@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
+using BravaNor.Framework.Common;
+using BravaNor.Utils.Db;
 using BravaNor.Framework.DbObject;
 using System.Data.OleDb;
 using BravaNor.Framework.Driver.FieldPersistence;
@@ -9,9 +13,14 @@ namespace BravaNor.Framework.Driver
 	public class ExcelOleTestPlugin : ITestDataSource
 	{
 		/// <summary>
-		/// A default command timeout of -1.
+		/// A default command timeout of -1: the provider's own default stays.
 		/// </summary>
 		private const int DEFAULT_CMD_TIMEOUT = -1;
+
+		/// <summary>
+		/// The argument type name of a case file used as a result set: a query's rows.
+		/// </summary>
+		private const string RECORDSET = "RECORDSET";
 
 		private IFieldPersistence fieldPersistence = new ExcelFieldPersistence().WithDataTypeConverter(new ExcelDataTypeToClrType());
 
@@ -31,39 +40,112 @@ namespace BravaNor.Framework.Driver
 			get { return this.fieldPersistence; }
 		}
 
+		/// <summary>
+		/// Maps an argument type name from a case file to an OleDbType code. Matching ignores case
+		/// and surrounding whitespace; OleDbType names (VarWChar, Double, Date, Boolean...) and the
+		/// SQL names below are accepted; unknown names become VarWChar.
+		/// </summary>
+		private int GetArgumentType(string argumentTypeText)
+		{
+			var sqlTypeNames = new Dictionary<string, OleDbType>
+			{
+				{ "VARCHAR", OleDbType.VarWChar },
+				{ "INT", OleDbType.Integer },
+				{ "DATETIME", OleDbType.Date }
+			};
+			string argTypeName = argumentTypeText.Trim().ToUpperInvariant();
+			OleDbType specificDbType;
+			if (!sqlTypeNames.TryGetValue(argTypeName, out specificDbType)
+				&& !(Enum.TryParse(argTypeName, true, out specificDbType) && Enum.IsDefined(typeof(OleDbType), specificDbType)))
+			{
+				specificDbType = OleDbType.VarWChar;
+			}
+			return (int)specificDbType;
+		}
+
 		public DateTime GetDbServerTime(DbConnection conn)
 		{
-			throw new NotImplementedException("issue 5");
+			// An Excel file has no server clock: the client's is used.
+			return DateTime.Now;
 		}
 
 		public bool IsRecordsetTypeArgument(string argumentTypeText)
 		{
-			throw new NotImplementedException("issue 5");
+			return string.Equals(argumentTypeText.Trim(), RECORDSET, StringComparison.OrdinalIgnoreCase);
 		}
 
 		public bool IsRecordsetTypeParameter(DbParameter param)
 		{
-			throw new NotImplementedException("issue 5");
+			// No OLE DB parameter carries a result set.
+			return false;
 		}
 
 		public DbConnection CreateConnection(string connString)
 		{
-			throw new NotImplementedException("issue 5");
+			return new OleDbConnection(connString);
 		}
 
+		/// <summary>
+		/// The command has no connection or text yet. Parameters bind by position (?), in the
+		/// order of the arguments; anonymous outputs and recordset arguments get none.
+		/// </summary>
 		public DbCommand PrepareCommand(IStatementDeclaration statement)
 		{
-			throw new NotImplementedException("issue 5");
+			DbCommand cmd = new OleDbCommand();
+			cmd.CommandType = statement.CommandType;
+			if (DEFAULT_CMD_TIMEOUT >= 0)
+				cmd.CommandTimeout = DEFAULT_CMD_TIMEOUT;
+
+			OleDbParameter param;
+			foreach (var item in statement.ListArgument)
+			{
+				if (item.Direction != ArgumentDirection.ClientSide && item.Direction != ArgumentDirection.AnonymousOutput
+					&& !item.IsSqlStmtResultArg && !IsRecordsetTypeArgument(item.TypeStr))
+				{
+					param = new OleDbParameter();
+					param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
+					param.OleDbType = (OleDbType)GetArgumentType(item.TypeStr);
+					param.Size = item.Size;
+					param.ParameterName = NormalizeArgumentName(item.Name);
+					cmd.Parameters.Add(param);
+				}
+			}
+			return cmd;
 		}
 
 		public void UpdateCommandText(DbCommand cmd, string newCmdText)
 		{
-			throw new NotImplementedException("issue 5");
+			cmd.CommandText = newCmdText.Trim();
+			if (cmd.CommandType == CommandType.Text)
+			{
+				cmd.CommandText = SqlTextHelper.RightTrimCharacter(cmd.CommandText, ';');
+			}
 		}
 
+		/// <summary>
+		/// Dates are parsed with dateTimeFormat (freely when it is empty); every other type gets the
+		/// raw string.
+		/// </summary>
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
-			throw new NotImplementedException("issue 5");
+			OleDbParameter p = (OleDbParameter)(object)param;
+			if ((p.OleDbType == OleDbType.Date)
+				|| (p.OleDbType == OleDbType.DBDate)
+				|| (p.OleDbType == OleDbType.DBTimeStamp))
+			{
+				if (string.IsNullOrEmpty(dateTimeFormat))
+				{
+					p.Value = DateTimeParser.ParseUtc(value);
+				}
+				else
+				{
+					p.Value = DateTimeParser.ParseExactUtc(value, dateTimeFormat);
+				}
+			}
+			else
+			{
+				p.Value = value;
+			}
 		}
 
 		public string NormalizeArgumentName(string argumentName)

@@ -147,8 +147,9 @@ namespace BravaNor.Framework.Driver
             foreach (var item in lstArg)
             {
                 // Client-side arguments and statement-result arguments exist only inside the tool
-                // and are never sent to Oracle.
-                if (item.Direction != ArgumentDirection.ClientSide && !item.IsSqlStmtResultArg)
+                // and are never sent to Oracle; anonymous outputs are read from the reader.
+                if (item.Direction != ArgumentDirection.ClientSide && item.Direction != ArgumentDirection.AnonymousOutput
+                    && !item.IsSqlStmtResultArg)
                 {
                     param = new OracleParameter();
                     param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);

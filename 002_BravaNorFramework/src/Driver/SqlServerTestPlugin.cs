@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
+using BravaNor.Framework.Common;
 using BravaNor.Framework.DbObject;
 using BravaNor.Utils.Db;
 using System.Data.SqlClient;
@@ -9,7 +12,16 @@ namespace BravaNor.Framework.Driver
 {
 	public class SqlServerTestPlugin : ITestDataSource
 	{
+		/// <summary>
+		/// A default command timeout of -1: the provider's own default stays.
+		/// </summary>
 		private const int DEFAULT_CMD_TIMEOUT = -1;
+
+		/// <summary>
+		/// The argument type name of a case file used as a result set: SQL Server returns result
+		/// sets anonymously, never through a parameter.
+		/// </summary>
+		private const string RECORDSET = "RECORDSET";
 		/// <summary>
 		/// This is the only plugin shown that sets no data type converter on its field persistence.
 		/// </summary>
@@ -22,7 +34,7 @@ namespace BravaNor.Framework.Driver
 
 		public bool TransactionSupported
 		{
-			// SQL Server supports transactions but needs no named argument to hold a resultset.
+			// SQL Server supports transactions.
 			get { return true; }
 		}
 
@@ -31,39 +43,117 @@ namespace BravaNor.Framework.Driver
 			get { return this.fieldPersistence; }
 		}
 
+		/// <summary>
+		/// Maps an argument type name from a case file to a SqlDbType code. Matching ignores case
+		/// and surrounding whitespace; SqlDbType names (Int, VarChar, Decimal, DateTime...) and the
+		/// SQL names below are accepted; unknown names become VarChar.
+		/// </summary>
+		private int GetArgumentType(string argumentTypeText)
+		{
+			var sqlTypeNames = new Dictionary<string, SqlDbType>
+			{
+				{ "INTEGER", SqlDbType.Int },
+				{ "NUMERIC", SqlDbType.Decimal },
+				{ "DOUBLE", SqlDbType.Float }
+			};
+			string argTypeName = argumentTypeText.Trim().ToUpperInvariant();
+			SqlDbType specificDbType;
+			if (!sqlTypeNames.TryGetValue(argTypeName, out specificDbType)
+				&& !(Enum.TryParse(argTypeName, true, out specificDbType) && Enum.IsDefined(typeof(SqlDbType), specificDbType)))
+			{
+				specificDbType = SqlDbType.VarChar;
+			}
+			return (int)specificDbType;
+		}
+
 		public DateTime GetDbServerTime(DbConnection conn)
 		{
-			throw new NotImplementedException("issue 5");
+			// The database server clock, not the client's.
+			DbCommand cmd = new SqlCommand();
+			cmd.Connection = conn;
+			cmd.CommandType = CommandType.Text;
+			cmd.CommandText = "select getdate()";
+			return (DateTime)cmd.ExecuteScalar();
 		}
 
 		public bool IsRecordsetTypeArgument(string argumentTypeText)
 		{
-			throw new NotImplementedException("issue 5");
+			return string.Equals(argumentTypeText.Trim(), RECORDSET, StringComparison.OrdinalIgnoreCase);
 		}
 
 		public bool IsRecordsetTypeParameter(DbParameter param)
 		{
-			throw new NotImplementedException("issue 5");
+			// No SQL Server parameter carries a result set.
+			return false;
 		}
 
 		public DbConnection CreateConnection(string connString)
 		{
-			throw new NotImplementedException("issue 5");
+			return new SqlConnection(connString);
 		}
 
+		/// <summary>
+		/// The command has no connection or text yet. Anonymous outputs and recordset arguments
+		/// are the statement's result sets, read from the command's reader, and get no parameter.
+		/// </summary>
 		public DbCommand PrepareCommand(IStatementDeclaration statement)
 		{
-			throw new NotImplementedException("issue 5");
+			DbCommand cmd = new SqlCommand();
+			cmd.CommandType = statement.CommandType;
+			if (DEFAULT_CMD_TIMEOUT >= 0)
+				cmd.CommandTimeout = DEFAULT_CMD_TIMEOUT;
+
+			SqlParameter param;
+			foreach (var item in statement.ListArgument)
+			{
+				if (item.Direction != ArgumentDirection.ClientSide && item.Direction != ArgumentDirection.AnonymousOutput
+					&& !item.IsSqlStmtResultArg && !IsRecordsetTypeArgument(item.TypeStr))
+				{
+					param = new SqlParameter();
+					param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
+					param.SqlDbType = (SqlDbType)GetArgumentType(item.TypeStr);
+					param.Size = item.Size;
+					param.ParameterName = NormalizeArgumentName(item.Name);
+					cmd.Parameters.Add(param);
+				}
+			}
+			return cmd;
 		}
 
 		public void UpdateCommandText(DbCommand cmd, string newCmdText)
 		{
-			throw new NotImplementedException("issue 5");
+			cmd.CommandText = newCmdText.Trim();
+			if (cmd.CommandType == CommandType.Text)
+			{
+				cmd.CommandText = SqlTextHelper.RightTrimCharacter(cmd.CommandText, ';');
+			}
 		}
 
+		/// <summary>
+		/// Dates are parsed with dateTimeFormat (freely when it is empty); every other type gets the
+		/// raw string, which SqlClient converts to the parameter's type.
+		/// </summary>
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
-			throw new NotImplementedException("issue 5");
+			SqlParameter p = (SqlParameter)(object)param;
+			if ((p.SqlDbType == SqlDbType.DateTime)
+				|| (p.SqlDbType == SqlDbType.SmallDateTime)
+				|| (p.SqlDbType == SqlDbType.Date)
+				|| (p.SqlDbType == SqlDbType.DateTime2))
+			{
+				if (string.IsNullOrEmpty(dateTimeFormat))
+				{
+					p.Value = DateTimeParser.ParseUtc(value);
+				}
+				else
+				{
+					p.Value = DateTimeParser.ParseExactUtc(value, dateTimeFormat);
+				}
+			}
+			else
+			{
+				p.Value = value;
+			}
 		}
 
 		public string NormalizeArgumentName(string argumentName)

@@ -136,5 +136,23 @@ namespace BravaNor.Tests.Driver
                 }
             }
         }
+
+        /// <summary>
+        /// SQL Server is absent here: a prepared command on the plugin's connection ends in
+        /// SqlClient's own connect error, not in the plugin.
+        /// </summary>
+        [Fact]
+        public void SqlServerAbsentHostReachesProviderConnectError()
+        {
+            const string connString = "Data Source=127.0.0.1,1;Initial Catalog=bravanor_test;User ID=bravanor;Password=bravanor;Connect Timeout=3";
+            ITestDataSource plugin = new TestDataSourceFactory().CreateTestDataSource("System.Data.SqlClient", connString);
+            var decl = Procedure("drv_ss_proc", Arg("@p_day", ArgumentDirection.Input, "datetime"),
+                Arg("RS", ArgumentDirection.AnonymousOutput, "recordset"));
+            DbCommand cmd = plugin.PrepareCommand(decl);
+            Assert.Single(cmd.Parameters);
+            plugin.AssignParameterValue(cmd.Parameters[0], "2020-01-31", "yyyy-MM-dd");
+            cmd.Connection = plugin.CreateConnection(connString);
+            Assert.ThrowsAny<System.Data.SqlClient.SqlException>(() => cmd.Connection.Open());
+        }
     }
 }

@@ -4,51 +4,57 @@ using System.Data.Common;
 
 namespace BravaNor.Framework.Driver.FieldPersistence
 {
+    /// <summary>
+    /// An Excel 2007 (ACE) sheet has the OLE DB types of the older format: every member hands on to
+    /// ExcelFieldPersistence.
+    /// </summary>
     public class Excel2007FieldPersistence : IFieldPersistence
     {
+        private readonly ExcelFieldPersistence excelFieldPersistence = new ExcelFieldPersistence();
+
         public List<int> ListSupportedScalarDataType
         {
-            get { throw new NotImplementedException("issue 5"); }
+            get { return this.excelFieldPersistence.ListSupportedScalarDataType; }
         }
 
         public List<int> ListSupportedRecordsetDataType
         {
-            get { throw new NotImplementedException("issue 5"); }
+            get { return this.excelFieldPersistence.ListSupportedRecordsetDataType; }
         }
 
         public int NumberTypeWhenParseLiteral
         {
-            get { throw new NotImplementedException("issue 5"); }
+            get { return this.excelFieldPersistence.NumberTypeWhenParseLiteral; }
         }
 
         public string ConvertToString(object value, int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            return this.excelFieldPersistence.ConvertToString(value, valueType);
         }
 
         public decimal RestoreStringToDecimal(string valueStr, int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            return this.excelFieldPersistence.RestoreStringToDecimal(valueStr, valueType);
         }
 
         public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            return this.excelFieldPersistence.RestoreStringToLargeDecimal(valueStr, valueType);
         }
 
         public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
         {
-            throw new NotImplementedException("issue 5");
+            return this.excelFieldPersistence.GetSpecificDbType(dataReader, columnIndex);
         }
 
         public int GetSpecificDbType(DbParameter dbParam)
         {
-            throw new NotImplementedException("issue 5");
+            return this.excelFieldPersistence.GetSpecificDbType(dbParam);
         }
 
         public bool IsStringType(int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            return this.excelFieldPersistence.IsStringType(valueType);
         }
     }
 }

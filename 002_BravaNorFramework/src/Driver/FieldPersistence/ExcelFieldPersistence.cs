@@ -1,54 +1,112 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Data.OleDb;
 
 namespace BravaNor.Framework.Driver.FieldPersistence
 {
+    /// <summary>
+    /// Maps the OLE DB types of an Excel (Jet) sheet to text and numbers. Type codes are OleDbType
+    /// values cast to int; no type code is a recordset.
+    /// </summary>
     public class ExcelFieldPersistence : IFieldPersistence
     {
+        private static readonly List<int> numberTypes = new List<int>
+        {
+            (int)OleDbType.Double,
+            (int)OleDbType.Single,
+            (int)OleDbType.Currency,
+            (int)OleDbType.Decimal,
+            (int)OleDbType.Numeric,
+            (int)OleDbType.Integer,
+            (int)OleDbType.SmallInt,
+            (int)OleDbType.BigInt,
+            (int)OleDbType.TinyInt,
+            (int)OleDbType.UnsignedTinyInt
+        };
+
+        private static readonly List<int> stringTypes = new List<int>
+        {
+            (int)OleDbType.WChar,
+            (int)OleDbType.VarWChar,
+            (int)OleDbType.LongVarWChar,
+            (int)OleDbType.Char,
+            (int)OleDbType.VarChar,
+            (int)OleDbType.LongVarChar,
+            (int)OleDbType.BSTR
+        };
+
         public List<int> ListSupportedScalarDataType
         {
-            get { throw new NotImplementedException("issue 5"); }
+            get
+            {
+                List<int> types = new List<int>(numberTypes);
+                types.AddRange(stringTypes);
+                types.AddRange(new[]
+                {
+                    (int)OleDbType.Boolean,
+                    (int)OleDbType.Date,
+                    (int)OleDbType.DBDate,
+                    (int)OleDbType.DBTimeStamp,
+                    (int)OleDbType.DBTime
+                });
+                return types;
+            }
         }
 
         public List<int> ListSupportedRecordsetDataType
         {
-            get { throw new NotImplementedException("issue 5"); }
+            get { return new List<int>(); }
         }
 
         public int NumberTypeWhenParseLiteral
         {
-            get { throw new NotImplementedException("issue 5"); }
+            get { return (int)OleDbType.Double; }
         }
 
         public string ConvertToString(object value, int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            if (!ListSupportedScalarDataType.Contains(valueType))
+            {
+                throw new NotSupportedException(string.Format("{0} type is not supported.", ((OleDbType)valueType).ToString()));
+            }
+            return FieldPersistenceHelper.SafeConvertToString(value);
         }
 
+        /// <summary>
+        /// Numeric types only; parses with the current culture, as the other persistences.
+        /// </summary>
         public decimal RestoreStringToDecimal(string valueStr, int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            if (!numberTypes.Contains(valueType))
+                throw new NotSupportedException(string.Format("{0} type is not supported.", ((OleDbType)valueType).ToString()));
+            return Convert.ToDecimal(valueStr);
         }
 
         public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            if (!numberTypes.Contains(valueType))
+                throw new NotSupportedException(string.Format("{0} type is not supported.", ((OleDbType)valueType).ToString()));
+            return Devart.Data.Oracle.OracleNumber.Parse(valueStr);
         }
 
+        /// <summary>
+        /// The code is the column's ProviderType in the reader's schema table, -1 when it has none.
+        /// </summary>
         public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
         {
-            throw new NotImplementedException("issue 5");
+            object providerType = dataReader.GetSchemaTable().Rows[columnIndex]["ProviderType"];
+            return (providerType == null || providerType is DBNull) ? -1 : Convert.ToInt32(providerType);
         }
 
         public int GetSpecificDbType(DbParameter dbParam)
         {
-            throw new NotImplementedException("issue 5");
+            return (int)((OleDbParameter)(object)dbParam).OleDbType;
         }
 
         public bool IsStringType(int valueType)
         {
-            throw new NotImplementedException("issue 5");
+            return stringTypes.Contains(valueType);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         /// <summary>
         /// A field value as text; never throws. null and DBNull give "". Numbers and dates are
         /// written in the current culture, the one RestoreStringToDecimal reads them back with;
-        /// a bit string (BitArray) as its 0/1 digits; other values (TimeSpan, Guid, IPAddress,
+        /// a bit string (BitArray) as its 0/1 digits; binary (byte[]) as hex digits; other values (TimeSpan, Guid, IPAddress,
         /// DateTimeOffset...) as their own ToString().
         /// </summary>
         public static string SafeConvertToString(object value)
@@ -29,6 +29,9 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                         sb.Append(bit ? '1' : '0');
                     return sb.ToString();
                 }
+                byte[] bytes = value as byte[];
+                if (bytes != null)
+                    return BitConverter.ToString(bytes).Replace("-", string.Empty);
                 return Convert.ToString(value, CultureInfo.CurrentCulture) ?? string.Empty;
             }
             catch (Exception)

@@ -49,34 +49,76 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 			get { return (int)SqlDbType.Decimal; }
 		}
 
+		private static readonly List<int> numberTypes = new List<int>
+			{
+				(int)SqlDbType.Int,
+				(int)SqlDbType.BigInt,
+				(int)SqlDbType.SmallInt,
+				(int)SqlDbType.TinyInt,
+				(int)SqlDbType.Real,
+				(int)SqlDbType.Float,
+				(int)SqlDbType.Decimal,
+				(int)SqlDbType.SmallMoney,
+				(int)SqlDbType.Money
+			};
+
 		public string ConvertToString(object value, int valueType)
 		{
-		    throw new NotImplementedException("issue 5");
+			if (!ListSupportedScalarDataType.Contains(valueType))
+			{
+				throw new NotSupportedException(string.Format("{0} type is not supported.", ((SqlDbType)valueType).ToString()));
+			}
+			return FieldPersistenceHelper.SafeConvertToString(value);
 		}
 
+		/// <summary>
+		/// Numeric types only; parses with the current culture, as the other persistences.
+		/// </summary>
 		public decimal RestoreStringToDecimal(string valueStr, int valueType)
 		{
-		    throw new NotImplementedException("issue 5");
+			if (!numberTypes.Contains(valueType))
+				throw new NotSupportedException(string.Format("{0} type is not supported.", ((SqlDbType)valueType).ToString()));
+			return Convert.ToDecimal(valueStr);
 		}
 
 		public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)
 		{
-		    throw new NotImplementedException("issue 5");
+			if (!numberTypes.Contains(valueType))
+				throw new NotSupportedException(string.Format("{0} type is not supported.", ((SqlDbType)valueType).ToString()));
+			return Devart.Data.Oracle.OracleNumber.Parse(valueStr);
 		}
 
+		/// <summary>
+		/// Maps the server's type name of the column ("int", "nvarchar", "numeric"...) to a SqlDbType
+		/// code; -1 when it has none.
+		/// </summary>
 		public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
 		{
-		    throw new NotImplementedException("issue 5");
+			string columnType = ((System.Data.SqlClient.SqlDataReader)(object)dataReader).GetDataTypeName(columnIndex);
+			if (string.Equals(columnType, "numeric", StringComparison.OrdinalIgnoreCase))
+				return (int)SqlDbType.Decimal;
+			SqlDbType realType;
+			bool ableGetRealType = Enum.TryParse(columnType, true, out realType) && Enum.IsDefined(typeof(SqlDbType), realType);
+			return ableGetRealType ? (int)realType : -1;
 		}
 
 		public int GetSpecificDbType(DbParameter dbParam)
 		{
-		    throw new NotImplementedException("issue 5");
+			return (int)((System.Data.SqlClient.SqlParameter)(object)dbParam).SqlDbType;
 		}
 
 		public bool IsStringType(int valueType)
 		{
-		    throw new NotImplementedException("issue 5");
+			switch ((SqlDbType)valueType)
+			{
+				case SqlDbType.Char:
+				case SqlDbType.NChar:
+				case SqlDbType.VarChar:
+				case SqlDbType.NVarChar:
+					return true;
+				default:
+					return false;
+			}
 		}
 	}
 }
