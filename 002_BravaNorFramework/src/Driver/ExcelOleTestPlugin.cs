@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using BravaNor.Framework.Common;
-using BravaNor.Utils.Db;
 using BravaNor.Framework.DbObject;
 using System.Data.OleDb;
 using BravaNor.Framework.Driver.FieldPersistence;
@@ -53,14 +51,7 @@ namespace BravaNor.Framework.Driver
 				{ "INT", OleDbType.Integer },
 				{ "DATETIME", OleDbType.Date }
 			};
-			string argTypeName = argumentTypeText.Trim().ToUpperInvariant();
-			OleDbType specificDbType;
-			if (!sqlTypeNames.TryGetValue(argTypeName, out specificDbType)
-				&& !(Enum.TryParse(argTypeName, true, out specificDbType) && Enum.IsDefined(typeof(OleDbType), specificDbType)))
-			{
-				specificDbType = OleDbType.VarWChar;
-			}
-			return (int)specificDbType;
+			return TestDataSourceHelper.GetArgumentType(argumentTypeText, sqlTypeNames, OleDbType.VarWChar);
 		}
 
 		public DateTime GetDbServerTime(DbConnection conn)
@@ -93,14 +84,12 @@ namespace BravaNor.Framework.Driver
 		{
 			DbCommand cmd = new OleDbCommand();
 			cmd.CommandType = statement.CommandType;
-			if (DEFAULT_CMD_TIMEOUT >= 0)
-				cmd.CommandTimeout = DEFAULT_CMD_TIMEOUT;
+			TestDataSourceHelper.SetCommandTimeout(cmd, DEFAULT_CMD_TIMEOUT);
 
 			OleDbParameter param;
-			foreach (var item in statement.ListArgument)
+			foreach (var item in TestDataSourceHelper.ParameterArguments(statement))
 			{
-				if (item.Direction != ArgumentDirection.ClientSide && item.Direction != ArgumentDirection.AnonymousOutput
-					&& !item.IsSqlStmtResultArg && !IsRecordsetTypeArgument(item.TypeStr))
+				if (!IsRecordsetTypeArgument(item.TypeStr))
 				{
 					param = new OleDbParameter();
 					param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
@@ -115,11 +104,7 @@ namespace BravaNor.Framework.Driver
 
 		public void UpdateCommandText(DbCommand cmd, string newCmdText)
 		{
-			cmd.CommandText = newCmdText.Trim();
-			if (cmd.CommandType == CommandType.Text)
-			{
-				cmd.CommandText = SqlTextHelper.RightTrimCharacter(cmd.CommandText, ';');
-			}
+			TestDataSourceHelper.UpdateCommandText(cmd, newCmdText);
 		}
 
 		/// <summary>
@@ -133,14 +118,7 @@ namespace BravaNor.Framework.Driver
 				|| (p.OleDbType == OleDbType.DBDate)
 				|| (p.OleDbType == OleDbType.DBTimeStamp))
 			{
-				if (string.IsNullOrEmpty(dateTimeFormat))
-				{
-					p.Value = DateTimeParser.ParseUtc(value);
-				}
-				else
-				{
-					p.Value = DateTimeParser.ParseExactUtc(value, dateTimeFormat);
-				}
+				p.Value = TestDataSourceHelper.ParseDateTime(value, dateTimeFormat);
 			}
 			else
 			{

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using MySql.Data.MySqlClient;
-using BravaNor.Framework.Common;
 using BravaNor.Framework.DbObject;
 using BravaNor.Utils.Db;
 using BravaNor.Framework.Driver.FieldPersistence;
@@ -62,14 +61,7 @@ namespace BravaNor.Framework.Driver
 				{ "CHAR", MySqlDbType.String },
 				{ "VARBINARY", MySqlDbType.VarBinary }
 			};
-			string argTypeName = argumentTypeText.Trim().ToUpperInvariant();
-			MySqlDbType specificDbType;
-			if (!sqlTypeNames.TryGetValue(argTypeName, out specificDbType)
-				&& !(Enum.TryParse(argTypeName, true, out specificDbType) && Enum.IsDefined(typeof(MySqlDbType), specificDbType)))
-			{
-				specificDbType = MySqlDbType.VarChar;
-			}
-			return (int)specificDbType;
+			return TestDataSourceHelper.GetArgumentType(argumentTypeText, sqlTypeNames, MySqlDbType.VarChar);
 		}
 
 		public DateTime GetDbServerTime(DbConnection conn)
@@ -106,14 +98,12 @@ namespace BravaNor.Framework.Driver
 		{
 			DbCommand cmd = new MySqlCommand();
 			cmd.CommandType = statement.CommandType;
-			if (DEFAULT_CMD_TIMEOUT >= 0)
-				cmd.CommandTimeout = DEFAULT_CMD_TIMEOUT;
+			TestDataSourceHelper.SetCommandTimeout(cmd, DEFAULT_CMD_TIMEOUT);
 
 			MySqlParameter param;
-			foreach (var item in statement.ListArgument)
+			foreach (var item in TestDataSourceHelper.ParameterArguments(statement))
 			{
-				if (item.Direction != ArgumentDirection.ClientSide && item.Direction != ArgumentDirection.AnonymousOutput
-					&& !item.IsSqlStmtResultArg && !IsRecordsetTypeArgument(item.TypeStr))
+				if (!IsRecordsetTypeArgument(item.TypeStr))
 				{
 					param = new MySqlParameter();
 					param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
@@ -128,11 +118,7 @@ namespace BravaNor.Framework.Driver
 
 		public void UpdateCommandText(DbCommand cmd, string newCmdText)
 		{
-			cmd.CommandText = newCmdText.Trim();
-			if (cmd.CommandType == CommandType.Text)
-			{
-				cmd.CommandText = SqlTextHelper.RightTrimCharacter(cmd.CommandText, ';');
-			}
+			TestDataSourceHelper.UpdateCommandText(cmd, newCmdText);
 		}
 
 		/// <summary>
@@ -147,14 +133,7 @@ namespace BravaNor.Framework.Driver
 				|| (p.MySqlDbType == MySqlDbType.Timestamp)
 				|| (p.MySqlDbType == MySqlDbType.Newdate))
 			{
-				if (string.IsNullOrEmpty(dateTimeFormat))
-				{
-					p.Value = DateTimeParser.ParseUtc(value);
-				}
-				else
-				{
-					p.Value = DateTimeParser.ParseExactUtc(value, dateTimeFormat);
-				}
+				p.Value = TestDataSourceHelper.ParseDateTime(value, dateTimeFormat);
 			}
 			else
 			{

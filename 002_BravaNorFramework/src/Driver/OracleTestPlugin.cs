@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using BravaNor.Framework.DbObject;
-using BravaNor.Framework.Common;
 using BravaNor.Utils.Db;
 using System.Data.OracleClient;
 using BravaNor.Framework.Driver.FieldPersistence;
@@ -118,29 +117,21 @@ namespace BravaNor.Framework.Driver
 			cmd.CommandType = statement.CommandType;
 
 			OracleParameter param;
-			foreach (var item in statement.ListArgument)
+			foreach (var item in TestDataSourceHelper.ParameterArguments(statement))
 			{
-				if (item.Direction != ArgumentDirection.ClientSide && item.Direction != ArgumentDirection.AnonymousOutput
-					&& !item.IsSqlStmtResultArg)
-				{
-					param = new OracleParameter();
-					param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
-					param.OracleType = (OracleType)GetArgumentType(item.TypeStr);
-					param.Size = item.Size;
-					param.ParameterName = NormalizeArgumentName(item.Name);
-					cmd.Parameters.Add(param);
-				}
+				param = new OracleParameter();
+				param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
+				param.OracleType = (OracleType)GetArgumentType(item.TypeStr);
+				param.Size = item.Size;
+				param.ParameterName = NormalizeArgumentName(item.Name);
+				cmd.Parameters.Add(param);
 			}
 			return cmd;
 		}
 
 		public void UpdateCommandText(DbCommand cmd, string newCmdText)
 		{
-			cmd.CommandText = newCmdText.Trim();
-			if (cmd.CommandType == CommandType.Text)
-			{
-				cmd.CommandText = SqlTextHelper.RightTrimCharacter(cmd.CommandText, ';');
-			}
+			TestDataSourceHelper.UpdateCommandText(cmd, newCmdText);
 		}
 
 		/// <summary>
@@ -155,14 +146,7 @@ namespace BravaNor.Framework.Driver
 				|| (p.OracleType == OracleType.TimestampLocal)
 				|| (p.OracleType == OracleType.TimestampWithTZ))
 			{
-				if (string.IsNullOrEmpty(dateTimeFormat))
-				{
-					p.Value = DateTimeParser.ParseUtc(value);
-				}
-				else
-				{
-					p.Value = DateTimeParser.ParseExactUtc(value, dateTimeFormat);
-				}
+				p.Value = TestDataSourceHelper.ParseDateTime(value, dateTimeFormat);
 			}
 			else if (p.OracleType == OracleType.IntervalDayToSecond)
 			{

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using Npgsql;
 using NpgsqlTypes;
-using BravaNor.Framework.Common;
 using BravaNor.Framework.DbObject;
 using BravaNor.Utils.Db;
 using BravaNor.Framework.Driver.FieldPersistence;
@@ -54,14 +53,7 @@ namespace BravaNor.Framework.Driver
 				{ "RECORDSET", NpgsqlDbType.Refcursor },
 				{ "CURSOR", NpgsqlDbType.Refcursor }
 			};
-			string argTypeName = argumentTypeText.Trim().ToUpperInvariant();
-			NpgsqlDbType specificDbType;
-			if (!sqlTypeNames.TryGetValue(argTypeName, out specificDbType)
-				&& !(Enum.TryParse(argTypeName, true, out specificDbType) && Enum.IsDefined(typeof(NpgsqlDbType), specificDbType)))
-			{
-				specificDbType = NpgsqlDbType.Varchar;
-			}
-			return (int)specificDbType;
+			return TestDataSourceHelper.GetArgumentType(argumentTypeText, sqlTypeNames, NpgsqlDbType.Varchar);
 		}
 
 		public DateTime GetDbServerTime(DbConnection conn)
@@ -119,29 +111,21 @@ namespace BravaNor.Framework.Driver
 			cmd.CommandType = statement.CommandType;
 
 			NpgsqlParameter param;
-			foreach (var item in statement.ListArgument)
+			foreach (var item in TestDataSourceHelper.ParameterArguments(statement))
 			{
-				if (item.Direction != ArgumentDirection.ClientSide && item.Direction != ArgumentDirection.AnonymousOutput
-					&& !item.IsSqlStmtResultArg)
-				{
-					param = new NpgsqlParameter();
-					param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
-					param.NpgsqlDbType = (NpgsqlDbType)GetArgumentType(item.TypeStr);
-					param.Size = item.Size;
-					param.ParameterName = NormalizeArgumentName(item.Name);
-					cmd.Parameters.Add(param);
-				}
+				param = new NpgsqlParameter();
+				param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
+				param.NpgsqlDbType = (NpgsqlDbType)GetArgumentType(item.TypeStr);
+				param.Size = item.Size;
+				param.ParameterName = NormalizeArgumentName(item.Name);
+				cmd.Parameters.Add(param);
 			}
 			return cmd;
 		}
 
 		public void UpdateCommandText(DbCommand cmd, string newCmdText)
 		{
-			cmd.CommandText = newCmdText.Trim();
-			if (cmd.CommandType == CommandType.Text)
-			{
-				cmd.CommandText = SqlTextHelper.RightTrimCharacter(cmd.CommandText, ';');
-			}
+			TestDataSourceHelper.UpdateCommandText(cmd, newCmdText);
 		}
 
 		/// <summary>
@@ -156,14 +140,7 @@ namespace BravaNor.Framework.Driver
 				|| (p.NpgsqlDbType == NpgsqlDbType.Timestamp)
 				|| (p.NpgsqlDbType == NpgsqlDbType.TimestampTz))
 			{
-				if (string.IsNullOrEmpty(dateTimeFormat))
-				{
-					p.Value = DateTimeParser.ParseUtc(value);
-				}
-				else
-				{
-					p.Value = DateTimeParser.ParseExactUtc(value, dateTimeFormat);
-				}
+				p.Value = TestDataSourceHelper.ParseDateTime(value, dateTimeFormat);
 			}
 			else
 			{

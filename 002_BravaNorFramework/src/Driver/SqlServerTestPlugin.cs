@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using BravaNor.Framework.Common;
 using BravaNor.Framework.DbObject;
 using BravaNor.Utils.Db;
 using System.Data.SqlClient;
@@ -56,14 +55,7 @@ namespace BravaNor.Framework.Driver
 				{ "NUMERIC", SqlDbType.Decimal },
 				{ "DOUBLE", SqlDbType.Float }
 			};
-			string argTypeName = argumentTypeText.Trim().ToUpperInvariant();
-			SqlDbType specificDbType;
-			if (!sqlTypeNames.TryGetValue(argTypeName, out specificDbType)
-				&& !(Enum.TryParse(argTypeName, true, out specificDbType) && Enum.IsDefined(typeof(SqlDbType), specificDbType)))
-			{
-				specificDbType = SqlDbType.VarChar;
-			}
-			return (int)specificDbType;
+			return TestDataSourceHelper.GetArgumentType(argumentTypeText, sqlTypeNames, SqlDbType.VarChar);
 		}
 
 		public DateTime GetDbServerTime(DbConnection conn)
@@ -100,14 +92,12 @@ namespace BravaNor.Framework.Driver
 		{
 			DbCommand cmd = new SqlCommand();
 			cmd.CommandType = statement.CommandType;
-			if (DEFAULT_CMD_TIMEOUT >= 0)
-				cmd.CommandTimeout = DEFAULT_CMD_TIMEOUT;
+			TestDataSourceHelper.SetCommandTimeout(cmd, DEFAULT_CMD_TIMEOUT);
 
 			SqlParameter param;
-			foreach (var item in statement.ListArgument)
+			foreach (var item in TestDataSourceHelper.ParameterArguments(statement))
 			{
-				if (item.Direction != ArgumentDirection.ClientSide && item.Direction != ArgumentDirection.AnonymousOutput
-					&& !item.IsSqlStmtResultArg && !IsRecordsetTypeArgument(item.TypeStr))
+				if (!IsRecordsetTypeArgument(item.TypeStr))
 				{
 					param = new SqlParameter();
 					param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
@@ -122,11 +112,7 @@ namespace BravaNor.Framework.Driver
 
 		public void UpdateCommandText(DbCommand cmd, string newCmdText)
 		{
-			cmd.CommandText = newCmdText.Trim();
-			if (cmd.CommandType == CommandType.Text)
-			{
-				cmd.CommandText = SqlTextHelper.RightTrimCharacter(cmd.CommandText, ';');
-			}
+			TestDataSourceHelper.UpdateCommandText(cmd, newCmdText);
 		}
 
 		/// <summary>
@@ -141,14 +127,7 @@ namespace BravaNor.Framework.Driver
 				|| (p.SqlDbType == SqlDbType.Date)
 				|| (p.SqlDbType == SqlDbType.DateTime2))
 			{
-				if (string.IsNullOrEmpty(dateTimeFormat))
-				{
-					p.Value = DateTimeParser.ParseUtc(value);
-				}
-				else
-				{
-					p.Value = DateTimeParser.ParseExactUtc(value, dateTimeFormat);
-				}
+				p.Value = TestDataSourceHelper.ParseDateTime(value, dateTimeFormat);
 			}
 			else
 			{
