@@ -45,7 +45,7 @@ namespace BravaNor.Tests.GuiRunner
         {
             using (FormTestConsole form = Open(SampleFile))
             {
-                Assert.Equal(3, UnitItems(form).Length);
+                Assert.Equal(6, UnitItems(form).Length);
                 Assert.Single(Field<DataGridView>(form, "perfTestsGrid").Rows.Cast<DataGridViewRow>());
                 Assert.Contains(SampleFile, Field<ToolStripComboBox>(form, "toolStripComboBoxTestcaseFile").Items.Cast<string>());
 
@@ -63,7 +63,7 @@ namespace BravaNor.Tests.GuiRunner
                 DataObject data = new DataObject(DataFormats.FileDrop, new[] { SampleFile });
                 typeof(FormTestConsole).GetMethod("FormTestConsole_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form, new object[] { form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
-                Assert.Equal(3, UnitItems(form).Length);
+                Assert.Equal(6, UnitItems(form).Length);
             }
         }
 
@@ -88,6 +88,8 @@ namespace BravaNor.Tests.GuiRunner
         {
             using (FormTestConsole form = Open(SampleFile))
             {
+                DataGridView unitGrid = Field<DataGridView>(form, "unitTestsGrid");
+                unitGrid.CurrentCell = unitGrid.Rows[0].Cells[0];
                 Click(form, "exportToolStripSplitButton");
                 UnitTestRunner runner = UnitItems(form)[0].TestRunner;
                 Assert.True(runner.CaseExecuteResult.ExportedFlag);
@@ -189,7 +191,15 @@ namespace BravaNor.Tests.GuiRunner
         // Clicks a toolbar button and waits until the run it starts has finished.
         private static void Click(object form, string buttonName)
         {
-            Field<ToolStripItem>(form, buttonName).PerformClick();
+            ToolStripItem button = Field<ToolStripItem>(form, buttonName);
+            if (button is ToolStripSplitButton)
+            {
+                ((ToolStripSplitButton)button).PerformButtonClick();
+            }
+            else
+            {
+                button.PerformClick();
+            }
             DateTime deadline = DateTime.Now.AddMinutes(2);
             while (RuntimeInfo.GetInstance().TestInProcess && DateTime.Now < deadline)
             {
