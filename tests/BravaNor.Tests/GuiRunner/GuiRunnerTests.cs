@@ -15,8 +15,10 @@ namespace BravaNor.Tests.GuiRunner
 {
     /// <summary>
     /// The GUI runner's jobs through its own handlers, on the sample case file (MariaDB and
-    /// PostgreSQL). Runs under Xvfb.
+    /// PostgreSQL). Runs under Xvfb, alone with the other case runs (RuntimeInfo and the sample's
+    /// tables are shared).
     /// </summary>
+    [Collection("CaseRuns")]
     public class GuiRunnerTests
     {
         public GuiRunnerTests()
