@@ -114,7 +114,10 @@ namespace BravaNor.Framework.Driver
 			foreach (var item in TestDataSourceHelper.ParameterArguments(statement))
 			{
 				param = new NpgsqlParameter();
-				param.Direction = ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
+				// Npgsql leaves ReturnValue parameters unfilled: a function's return value is its
+				// result column, which Npgsql hands to an Output parameter.
+				param.Direction = (item.Direction == ArgumentDirection.ReturnValue) ? ParameterDirection.Output
+					: ArgumentDirectionHelper.ConvertToParamDirection(item.Direction);
 				param.NpgsqlDbType = (NpgsqlDbType)GetArgumentType(item.TypeStr);
 				param.Size = item.Size;
 				param.ParameterName = NormalizeArgumentName(item.Name);

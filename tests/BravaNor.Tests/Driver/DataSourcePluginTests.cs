@@ -138,6 +138,33 @@ namespace BravaNor.Tests.Driver
         }
 
         /// <summary>
+        /// A PostgreSQL function that returns a refcursor, declared with the return direction: the
+        /// cursor's name comes back in the parameter and its rows are fetched by it.
+        /// </summary>
+        [Fact]
+        public void PostgreSqlFunctionReturningRefcursor()
+        {
+            ITestDataSource plugin = new TestDataSourceFactory().CreateTestDataSource("Npgsql", TestDatabases.PostgreSql);
+            using (DbConnection conn = plugin.CreateConnection(TestDatabases.PostgreSql))
+            {
+                conn.Open();
+                Execute(conn, "create or replace function drv_pg_ret(p_n int) returns refcursor as $$ declare c refcursor; "
+                    + "begin open c for select p_n as n union all select p_n + 1; return c; end $$ language plpgsql");
+                var decl = Procedure("drv_pg_ret", Arg("ret", ArgumentDirection.ReturnValue, "recordset"), Arg("p_n", ArgumentDirection.Input, "int"));
+                DbCommand cmd = plugin.PrepareCommand(decl);
+                cmd.Connection = conn;
+                plugin.UpdateCommandText(cmd, decl.CommandText);
+                plugin.AssignParameterValue(cmd.Parameters["p_n"], "7", null);
+                using (cmd.Transaction = conn.BeginTransaction())
+                {
+                    cmd.ExecuteNonQuery();
+                    Assert.True(plugin.IsRecordsetTypeParameter(cmd.Parameters["ret"]));
+                    Assert.Equal(new[] { "7", "8" }, ReadRows(plugin, PostgresqlTestPlugin.FetchRefcursor(cmd, cmd.Parameters["ret"])));
+                }
+            }
+        }
+
+        /// <summary>
         /// SQL Server is absent here: a prepared command on the plugin's connection ends in
         /// SqlClient's own connect error, not in the plugin.
         /// </summary>
