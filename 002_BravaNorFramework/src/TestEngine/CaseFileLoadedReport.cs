@@ -1,3 +1,5 @@
+using BravaNor.Framework.ReleaseManage;
+
 namespace BravaNor.Framework.TestEngine
 {
 	/// <summary>
@@ -47,20 +49,24 @@ namespace BravaNor.Framework.TestEngine
 
 		/// <summary>
 		/// The load report as the runner prints it, e.g. "Loaded 2 of 2 unit cases and 1 of 1
-		/// performance cases."; with the cases the edition's limit kept out, or the file's error.
+		/// performance cases."; with the edition's count-overflow messages when its limit kept cases
+		/// out, or the file's error.
 		/// </summary>
 		public override string ToString()
 		{
 			if (caseFileError != null)
 			{
-				return "Case file not loaded. " + caseFileError;
+				return caseFileError;
 			}
 			string text = string.Format("Loaded {0} of {1} unit cases and {2} of {3} performance cases.",
 				loadedUnitCaseCount, totalUnitCaseCount, loadedPerfCaseCount, totalPerfCaseCount);
-			if (loadedUnitCaseCount < totalUnitCaseCount || loadedPerfCaseCount < totalPerfCaseCount)
+			if (loadedUnitCaseCount < totalUnitCaseCount)
 			{
-				text += string.Format(" {0} unit and {1} performance cases were not loaded: the edition's case limit is reached.",
-					totalUnitCaseCount - loadedUnitCaseCount, totalPerfCaseCount - loadedPerfCaseCount);
+				text += string.Format(SensitiveMessage.UnitCaseCountOverflowMsgFmt, totalUnitCaseCount, loadedUnitCaseCount);
+			}
+			if (loadedPerfCaseCount < totalPerfCaseCount)
+			{
+				text += string.Format(SensitiveMessage.PerfCaseCountOverflowMsgFmt, totalPerfCaseCount, loadedPerfCaseCount);
 			}
 			return text;
 		}

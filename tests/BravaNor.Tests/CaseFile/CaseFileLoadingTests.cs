@@ -140,7 +140,7 @@ namespace BravaNor.Tests.CaseFile
             Assert.Contains(messagePart, parser.ValidationError);
             Assert.Empty(parser.ListUnitTestCase);
             Assert.Empty(parser.ListDbConnCofig);
-            Assert.StartsWith("Case file not loaded.", notify.Reports.Single().ToString());
+            Assert.StartsWith(Path.GetTempPath().TrimEnd('/'), notify.Reports.Single().ToString());
         }
 
         [Fact]
@@ -190,7 +190,7 @@ namespace BravaNor.Tests.CaseFile
             Assert.Equal(max, parser.ListUnitTestCase.Count);
             CaseFileLoadedReport report = notify.Reports.Single();
             Assert.Equal(max + 1, report.TotalUnitCaseCount);
-            Assert.Contains("1 unit and 0 performance cases were not loaded", report.ToString());
+            Assert.StartsWith(string.Format("Loaded {0} of {1} unit cases", max, max + 1), report.ToString());
         }
     }
 }

@@ -1,6 +1,7 @@
 namespace BravaNor.Framework.CaseFile.Parser
 {
   using System;
+using BravaNor.Framework.ReleaseManage;
   using System.Collections.Generic;
   using System.Linq;
   using BravaNor.Framework.Common;
@@ -79,8 +80,8 @@ namespace BravaNor.Framework.CaseFile.Parser
         : new DbConnectionConfigExtractor(fileNavigator.ExternalDbCfgFile);
       if (connConfigExtractor.ListDbConnConfig.Count > runtimeInfo.MaxDbConnConfigCount)
       {
-        string format = "The case file has {0} database connections; this edition allows {1}.";
-        throw new BravaNorException(string.Format(format, connConfigExtractor.ListDbConnConfig.Count, runtimeInfo.MaxDbConnConfigCount));
+        throw new BravaNorException(string.Format(SensitiveMessage.DbConnectionCountOverflowMsgFmt,
+          connConfigExtractor.ListDbConnConfig.Count, runtimeInfo.MaxDbConnConfigCount));
       }
       dbConnConfigList.AddRange(connConfigExtractor.ListDbConnConfig);
 
