@@ -1,5 +1,6 @@
 // Stand-in for Devart dotConnect for Oracle's OracleNumber (the package is not served here):
-// a wide decimal number, parsed with the invariant culture and compared by value.
+// a decimal number (.NET decimal: 28-29 significant digits, fewer than Oracle's 38), parsed with
+// the invariant culture and compared by value.
 using System;
 using System.Globalization;
 

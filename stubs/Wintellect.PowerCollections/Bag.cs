@@ -6,16 +6,11 @@ using System.Collections.Generic;
 
 namespace Wintellect.PowerCollections
 {
-    public class Bag<T> : ICollection<T>
+    public class Bag<T> : IEnumerable<T>
     {
         private readonly IEqualityComparer<T> comparer;
         private readonly Dictionary<T, List<T>> items;
         private int count;
-
-        public Bag()
-            : this(EqualityComparer<T>.Default)
-        {
-        }
 
         public Bag(IEqualityComparer<T> equalityComparer)
         {
@@ -30,19 +25,9 @@ namespace Wintellect.PowerCollections
             AddMany(collection);
         }
 
-        public IEqualityComparer<T> Comparer
-        {
-            get { return comparer; }
-        }
-
         public int Count
         {
             get { return count; }
-        }
-
-        public bool IsReadOnly
-        {
-            get { return false; }
         }
 
         public void Add(T item)
@@ -62,22 +47,6 @@ namespace Wintellect.PowerCollections
             foreach (T item in collection) Add(item);
         }
 
-        public bool Remove(T item)
-        {
-            List<T> copies;
-            if (!items.TryGetValue(item, out copies)) return false;
-            copies.RemoveAt(copies.Count - 1);
-            if (copies.Count == 0) items.Remove(item);
-            count--;
-            return true;
-        }
-
-        public void Clear()
-        {
-            items.Clear();
-            count = 0;
-        }
-
         public bool Contains(T item)
         {
             return items.ContainsKey(item);
@@ -88,11 +57,6 @@ namespace Wintellect.PowerCollections
         {
             List<T> copies;
             return items.TryGetValue(item, out copies) ? copies.Count : 0;
-        }
-
-        public void CopyTo(T[] array, int arrayIndex)
-        {
-            foreach (T item in this) array[arrayIndex++] = item;
         }
 
         public IEnumerator<T> GetEnumerator()
@@ -163,15 +127,6 @@ namespace Wintellect.PowerCollections
                 int keep = pair.Value.Count - otherBag.NumberOfCopies(pair.Key);
                 for (int i = 0; i < keep; i++) result.Add(pair.Value[i]);
             }
-            return result;
-        }
-
-        /// <summary>Items of either bag, each as often as the larger count.</summary>
-        public Bag<T> Union(Bag<T> otherBag)
-        {
-            var result = new Bag<T>(comparer);
-            foreach (T item in this) result.Add(item);
-            foreach (T item in otherBag.Difference(this)) result.Add(item);
             return result;
         }
     }

@@ -9,10 +9,6 @@ namespace BravaNor.Framework.Assertion
     private AssertPrimitiveType primitiveType;
     private bool withLogicNotMark;
 
-    public AssertionType()
-    {
-    }
-
     public AssertionType(AssertPrimitiveType primitiveType, bool withLogicNotMark)
     {
       this.primitiveType = primitiveType;

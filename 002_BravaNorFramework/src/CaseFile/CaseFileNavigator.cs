@@ -41,8 +41,6 @@ namespace BravaNor.Framework.CaseFile
       }
     }
 
-    public string FilePath { get { return filePath; } }
-
     /// <summary>
     /// Full path of the external connection file named by dbConnections/@externalConfigFile, or
     /// null when the connections are in the case file.

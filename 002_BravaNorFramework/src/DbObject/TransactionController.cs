@@ -52,13 +52,6 @@ namespace BravaNor.Framework.DbObject
             return trans;
         }
 
-        public void Commit()
-        {
-            foreach (DbTransaction trans in transactions.Values)
-                trans.Commit();
-            transactions.Clear();
-        }
-
         public void Rollback()
         {
             foreach (DbTransaction trans in transactions.Values)

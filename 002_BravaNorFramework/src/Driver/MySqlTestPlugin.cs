@@ -12,7 +12,7 @@ namespace BravaNor.Framework.Driver
 	public class MySqlTestPlugin : ITestDataSource
 	{
 		/// <summary>
-		/// A default command timeout of -1: the provider's own default stays.
+		/// A default command timeout of -1.
 		/// </summary>
 		private const int DEFAULT_CMD_TIMEOUT = -1;
 

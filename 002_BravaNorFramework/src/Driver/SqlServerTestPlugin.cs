@@ -12,7 +12,7 @@ namespace BravaNor.Framework.Driver
 	public class SqlServerTestPlugin : ITestDataSource
 	{
 		/// <summary>
-		/// A default command timeout of -1: the provider's own default stays.
+		/// A default command timeout of -1.
 		/// </summary>
 		private const int DEFAULT_CMD_TIMEOUT = -1;
 
@@ -33,7 +33,7 @@ namespace BravaNor.Framework.Driver
 
 		public bool TransactionSupported
 		{
-			// SQL Server supports transactions.
+			// SQL Server supports transactions but needs no named argument to hold a resultset.
 			get { return true; }
 		}
 

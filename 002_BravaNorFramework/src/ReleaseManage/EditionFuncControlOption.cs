@@ -67,7 +67,9 @@ namespace BravaNor.Framework.ReleaseManage
                 if (!trackInfo.Expired && trackInfo.FirstEvaluationTime == DateTime.MinValue)
                 {
                     trackInfo.FirstEvaluationTime = now;
-                    evaluationTrackService.TryToSetEvaluationTrackInfo(trackInfo);
+                    // A first start that cannot be recorded would begin the period again at every
+                    // start, so it counts as expired.
+                    trackInfo.Expired = !evaluationTrackService.TryToSetEvaluationTrackInfo(trackInfo);
                 }
                 if (!trackInfo.Expired && now >= trackInfo.FirstEvaluationTime.AddDays(EvaluationPeriodDays))
                 {

@@ -76,7 +76,6 @@ namespace BravaNor.Framework.TestEngine
 		{
 			isFirstRun = false;
 			isExecuted = false;
-			diffCache = null;
 			targetStmtRunner = null;
 			referStmtRunner = null;
 			caseTestResult.ResetForRun();
@@ -178,7 +177,6 @@ namespace BravaNor.Framework.TestEngine
 					throw new BravaNorException(string.Format("outputArgument of {0} section in Test Case {1} does not exist.", "referResultset", CaseName));
 				expectedPlugin = referStmtRunner.TestDataSource;
 			}
-			diffCache = new LastRsltRecordsetDiffCache(actual, expected);
 			IAssertion assertion = new XmlAssertionFactory().CreateAssertion(testCase.Assertion);
 			return assertion.Claim(actual, expected, actualMetaData, expectedMetaData, targetStmtRunner.TestDataSource, expectedPlugin);
 		}
