@@ -515,11 +515,7 @@ namespace BravaNor.GuiRunner.UI
 
         private void objectInpectorComboBox2_MouseWheel(object sender, MouseEventArgs e)
         {
-            HandledMouseEventArgs handledArgs = e as HandledMouseEventArgs;
-            if (handledArgs != null)
-            {
-                handledArgs.Handled = true;
-            }
+            ((HandledMouseEventArgs)(e)).Handled = true;
         }
 
         private void FormTestConsole_DragEnter(object sender, DragEventArgs e)
@@ -981,27 +977,8 @@ namespace BravaNor.GuiRunner.UI
         private void RunCase(object obj)
         {
             TestRunnerParam param = (TestRunnerParam)obj;
-            try
-            {
-                param.TestRunner.Run(param.RunType, param.StatusNotifier);
-                m_TestReport.EndTestCase(param.TestRunner);
-            }
-            catch (Exception error)
-            {
-                // An error of one case is shown in the output and the next case runs, so the
-                // run always ends in FinalizeTestStatus.
-                this.AppendOutputText(param.TestRunner.CaseName + ": " + error.Message + Environment.NewLine);
-            }
-        }
-
-        private void AppendOutputText(string text)
-        {
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new Action<string>(AppendOutputText), text);
-                return;
-            }
-            this.outputRichTextBox.AppendText(text);
+            param.TestRunner.Run(param.RunType, param.StatusNotifier);
+            m_TestReport.EndTestCase(param.TestRunner);
         }
 
         private void ExecuteTests(Action action)

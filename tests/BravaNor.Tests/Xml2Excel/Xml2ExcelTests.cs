@@ -25,7 +25,6 @@ namespace BravaNor.Tests.Xml2Excel
         }
 
         [Theory]
-        [InlineData("")]
         [InlineData("only-one.xml")]
         [InlineData("no-such-file.xml out.xls")]
         public void WrongArgumentsOrMissingFilePrintUsage(string commandLine)

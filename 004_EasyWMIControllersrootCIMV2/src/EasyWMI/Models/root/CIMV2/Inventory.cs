@@ -70,7 +70,6 @@ namespace EasyWMI.Models.root.CIMV2
         public string Name { get; set; }
         public uint CurrentClockSpeed { get; set; }
         public string Caption { get; set; }
-        public ushort ProcessorType { get; set; }
         public ushort Family { get; set; }
         public string Manufacturer { get; set; }
         public uint NumberOfCores { get; set; }
