@@ -80,20 +80,7 @@ namespace BravaNor.Framework.TestEngine
                     }
                     finally
                     {
-                        if (testCase.ListTeardownAction.Count > 0)
-                        {
-                            Notify(statusNotifier, CaseRunPhase.Teardown, null);
-                            try
-                            {
-                                RunSetupActions(testCase.ListTeardownAction, transController, false);
-                            }
-                            catch (Exception ex)
-                            {
-                                if (caseTestResult.ErrorMessage == null)
-                                    caseTestResult.ErrorMessage = ex.Message;
-                                caseTestResult.TestState = CaseTestState.Failed;
-                            }
-                        }
+                        RunTeardown(testCase.ListTeardownAction, transController, statusNotifier);
                     }
                 }
             }

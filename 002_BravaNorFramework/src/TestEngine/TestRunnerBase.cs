@@ -107,6 +107,27 @@ namespace BravaNor.Framework.TestEngine
         }
 
         /// <summary>
+        /// Runs the teardown whatever happened before; its own error is reported when nothing
+        /// failed earlier.
+        /// </summary>
+        protected void RunTeardown(ReadOnlyCollection<SetupAction> actions, TransactionController transController, ITestCaseStatusNotify statusNotifier)
+        {
+            if (actions.Count == 0)
+                return;
+            Notify(statusNotifier, CaseRunPhase.Teardown, null);
+            try
+            {
+                RunSetupActions(actions, transController, false);
+            }
+            catch (Exception ex)
+            {
+                if (caseTestResult.ErrorMessage == null)
+                    caseTestResult.ErrorMessage = ex.Message;
+                caseTestResult.TestState = CaseTestState.Failed;
+            }
+        }
+
+        /// <summary>
         /// Writes the statement's output result to a fresh XML file (StorageNameMaker) and returns
         /// its name, or null when the statement has no stored result.
         /// </summary>

@@ -126,22 +126,7 @@ namespace BravaNor.Framework.TestEngine
 					}
 					finally
 					{
-						// Teardown runs whatever happened before; its own error is reported when
-						// nothing failed earlier.
-						if (testCase.ListTeardownAction.Count > 0)
-						{
-							Notify(statusNotifier, CaseRunPhase.Teardown, null);
-							try
-							{
-								RunSetupActions(testCase.ListTeardownAction, transController, false);
-							}
-							catch (Exception ex)
-							{
-								if (caseTestResult.ErrorMessage == null)
-									caseTestResult.ErrorMessage = ex.Message;
-								caseTestResult.TestState = CaseTestState.Failed;
-							}
-						}
+						RunTeardown(testCase.ListTeardownAction, transController, statusNotifier);
 					}
 				}
 			}
