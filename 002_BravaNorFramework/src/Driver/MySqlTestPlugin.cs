@@ -122,8 +122,8 @@ namespace BravaNor.Framework.Driver
 		}
 
 		/// <summary>
-		/// Dates are parsed with dateTimeFormat (freely when it is empty); every other type gets the
-		/// raw string, which MySQL converts to the parameter's type.
+		/// Dates are parsed with dateTimeFormat (freely when it is empty); binary types get the raw
+		/// string; other text is converted to the parameter's CLR type in the invariant culture.
 		/// </summary>
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
@@ -137,7 +137,8 @@ namespace BravaNor.Framework.Driver
 			}
 			else
 			{
-				p.Value = value;
+				Type clrType = new MySqlDataTypeToClrType().ToClrType((int)p.MySqlDbType);
+				p.Value = clrType == typeof(byte[]) ? value : FieldPersistenceHelper.ConvertFromString(value, clrType);
 			}
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using BravaNor.Framework.DbObject;
 using BravaNor.Framework.Driver;
 using BravaNor.Framework.Driver.FieldPersistence;
@@ -76,7 +77,7 @@ namespace BravaNor.Tests.Driver
 
                 List<string> rows = ReadRows(plugin, cmd.ExecuteReader());
                 Assert.Single(rows);
-                Assert.StartsWith(new DateTime(2020, 1, 31).ToString(), rows[0]);
+                Assert.StartsWith(new DateTime(2020, 1, 31).ToString(CultureInfo.InvariantCulture), rows[0]);
                 Assert.EndsWith("|x|5", rows[0]);
 
                 DbParameter total = cmd.Parameters["p_total"];
@@ -129,7 +130,7 @@ namespace BravaNor.Tests.Driver
                         int intervalType = plugin.FieldPersistenceService.GetSpecificDbType(reader, 1);
                         string intervalText = plugin.FieldPersistenceService.ConvertToString(reader.GetValue(1), intervalType);
                         Assert.Equal(86401m, plugin.FieldPersistenceService.RestoreStringToDecimal(intervalText, intervalType));
-                        Assert.Equal(new DateTime(2020, 1, 31).ToString(), plugin.FieldPersistenceService.ConvertToString(reader.GetValue(0), plugin.FieldPersistenceService.GetSpecificDbType(reader, 0)));
+                        Assert.Equal(new DateTime(2020, 1, 31).ToString(CultureInfo.InvariantCulture), plugin.FieldPersistenceService.ConvertToString(reader.GetValue(0), plugin.FieldPersistenceService.GetSpecificDbType(reader, 0)));
                         Assert.Equal("5", plugin.FieldPersistenceService.ConvertToString(reader.GetValue(2), plugin.FieldPersistenceService.GetSpecificDbType(reader, 2)));
                     }
                     Assert.True(plugin.GetDbServerTime(conn) > new DateTime(2000, 1, 1));

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using BravaNor.Framework.TestEngine;
@@ -43,8 +44,26 @@ namespace BravaNor.Tests.TestEngine
   </perfTests>
 </anyDatabaseTest>";
 
+        /// <summary>
+        /// Run under a comma-decimal culture: the case file's values and the stored ones are
+        /// read and written in the invariant culture, so the states are those of any locale.
+        /// </summary>
         [Fact]
         public void SampleRunsWithTheRightStatesResultFilesAndReport()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("nb-NO");
+            try
+            {
+                RunSample();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        private static void RunSample()
         {
             string dir = System.AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "samples", "SampleCases.xml")))

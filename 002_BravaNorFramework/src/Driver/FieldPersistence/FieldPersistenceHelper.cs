@@ -11,7 +11,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
     {
         /// <summary>
         /// A field value as text; never throws. null and DBNull give "". Numbers and dates are
-        /// written in the current culture, the one RestoreStringToDecimal reads them back with;
+        /// written in the invariant culture, the one OracleNumber.Parse and ConvertFromString read;
         /// a bit string (BitArray) as its 0/1 digits; binary (byte[]) as hex digits; other values (TimeSpan, Guid, IPAddress,
         /// DateTimeOffset...) as their own ToString().
         /// </summary>
@@ -32,7 +32,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 byte[] bytes = value as byte[];
                 if (bytes != null)
                     return BitConverter.ToString(bytes).Replace("-", string.Empty);
-                return Convert.ToString(value, CultureInfo.CurrentCulture) ?? string.Empty;
+                return Convert.ToString(value, CultureInfo.InvariantCulture) ?? string.Empty;
             }
             catch (Exception)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.Common;
 using MySql.Data.MySqlClient;
 
@@ -84,13 +85,13 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         }
 
         /// <summary>
-        /// Numeric types only; parses with the current culture, as the other persistences.
+        /// Numeric types only; parses in the invariant culture, the one values are stored in.
         /// </summary>
         public decimal RestoreStringToDecimal(string valueStr, int valueType)
         {
             if (!numberTypes.Contains(valueType))
                 throw new NotSupportedException(string.Format("{0} type is not supported.", ((MySqlDbType)valueType).ToString()));
-            return Convert.ToDecimal(valueStr);
+            return Convert.ToDecimal(valueStr, CultureInfo.InvariantCulture);
         }
 
         public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)

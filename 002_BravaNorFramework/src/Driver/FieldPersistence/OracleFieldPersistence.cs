@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.OracleClient;
 using System.Data.Common;
 
@@ -105,9 +106,8 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 case OracleType.Int32:
                 case OracleType.Float:
                 case OracleType.Double:
-                    // Convert.ToDecimal parses with the current culture, so "1.5" and "1,5" read
-                    // differently depending on the machine's locale.
-                    return Convert.ToDecimal(valueStr);
+                    // Parses in the invariant culture, the one values are stored in.
+                    return Convert.ToDecimal(valueStr, CultureInfo.InvariantCulture);
                 default:
                     throw new NotSupportedException(string.Format("{0} type is not supported.",ot.ToString()));
             }

@@ -2,6 +2,7 @@ using Devart.Data.Oracle;
 using System.Data.Common;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace BravaNor.Framework.Driver.FieldPersistence
 {
@@ -80,13 +81,13 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 		}
 
 		/// <summary>
-		/// Numeric types only; parses with the current culture, as OracleFieldPersistence.
+		/// Numeric types only; parses in the invariant culture, the one values are stored in.
 		/// </summary>
 		public decimal RestoreStringToDecimal(string valueStr, int valueType)
 		{
 			if (!numberTypes.Contains(valueType))
 				throw new NotSupportedException(string.Format("{0} type is not supported.", ((OracleDbType)valueType).ToString()));
-			return Convert.ToDecimal(valueStr);
+			return Convert.ToDecimal(valueStr, CultureInfo.InvariantCulture);
 		}
 
 		public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)

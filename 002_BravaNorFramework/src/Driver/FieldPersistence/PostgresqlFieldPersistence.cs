@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.Common;
 using Npgsql;
 using NpgsqlTypes;
@@ -111,10 +112,10 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 case NpgsqlDbType.Numeric:
                 case NpgsqlDbType.Real:
                 case NpgsqlDbType.Smallint:
-                    // Parses with the current culture, the same as the Oracle version.
-                    return Convert.ToDecimal(valueStr);
+                    // Parses in the invariant culture, the one values are stored in.
+                    return Convert.ToDecimal(valueStr, CultureInfo.InvariantCulture);
                 case NpgsqlDbType.Interval:
-                    return (decimal)TimeSpan.Parse(valueStr).TotalSeconds;
+                    return (decimal)TimeSpan.Parse(valueStr, CultureInfo.InvariantCulture).TotalSeconds;
                 default:
                     throw new NotSupportedException(string.Format("{0} type is not supported.", ot.ToString()));
             }
