@@ -104,8 +104,7 @@ namespace BravaNor.Framework.ReleaseManage
         public bool TestInSandboxEnabled { get { return testInSandboxEnabled; } set { testInSandboxEnabled = value; } }
         public bool UnitTestSetupEnabled { get { return unitTestSetupEnabled; } set { unitTestSetupEnabled = value; } }
         /// <summary>
-        /// The Max counts are plain ints with no range check here; they start at zero until
-        /// something assigns them.
+        /// The Max counts are plain ints with no range check here; the constructor assigns them.
         /// </summary>
         public int MaxDbConnConfigCount { get { return maxDbConnConfigCount; } set { maxDbConnConfigCount = value; } }
         public int MaxPerfTestCaseCount { get { return maxPerfTestCaseCount; } set { maxPerfTestCaseCount = value; } }

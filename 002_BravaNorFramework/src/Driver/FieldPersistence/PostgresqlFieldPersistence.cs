@@ -145,8 +145,8 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         }
 
         /// <summary>
-        /// The reader must be an NpgsqlDataReader. The code comes straight from Npgsql, so unlike
-        /// the Oracle version there is no -1 fallback.
+        /// The reader must be an NpgsqlDataReader. The code comes straight from Npgsql, -1 when it
+        /// has no type for the column, as in the Oracle version.
         /// </summary>
         public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
         {
