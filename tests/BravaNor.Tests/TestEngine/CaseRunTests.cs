@@ -149,6 +149,10 @@ namespace BravaNor.Tests.TestEngine
       <arguments><argument name='CNT' direction='out' type='int' /></arguments></sqlDeclaration>
     <sqlDeclaration alias='pgThree' connectionName='pg'><sql>select 3</sql>
       <arguments><argument name='CNT' direction='out' type='int' /></arguments></sqlDeclaration>
+    <sqlDeclaration alias='myBinary' connectionName='my'><sql>select cast('AB' as binary(2)) as b</sql>
+      <arguments><argument name='RS' direction='anonymousOut' type='recordset' /></arguments></sqlDeclaration>
+    <sqlDeclaration alias='pgBinary' connectionName='pg'><sql>select '\x4142'::bytea as b</sql>
+      <arguments><argument name='RS' direction='anonymousOut' type='recordset' /></arguments></sqlDeclaration>
   </sqlDeclarations>
   <procDeclarations>
     <procDeclaration alias='pgTotal' procedureName='run_pg_total' connectionName='pg'>
@@ -182,6 +186,10 @@ namespace BravaNor.Tests.TestEngine
     <unitTest name='cursor' assertion='RecordCountIsEqual'>
       <targetResultset statementAlias='pgCursor' outputArgument='p_rs'><inputArguments><argument name='p_n' value='3' /></inputArguments></targetResultset>
       <referResultset statementAlias='pgThree' outputArgument='CNT' />
+    </unitTest>
+    <unitTest name='binary' assertion='SetEqual'>
+      <targetResultset statementAlias='myBinary' outputArgument='RS' />
+      <referResultset statementAlias='pgBinary' outputArgument='RS' />
     </unitTest>
   </unitTests>
 </anyDatabaseTest>";
@@ -217,8 +225,10 @@ namespace BravaNor.Tests.TestEngine
 
             // The pump copied both MariaDB rows (dates bound with their formats); the total 4.00
             // of the procedure's out parameter is not the row count 1; a refcursor outside a
-            // sandbox is fetched in the statement's own transaction.
-            Assert.Equal("pumped=Successful total=Failed cursor=Successful", CaseRuns.States(runners));
+            // sandbox is fetched in the statement's own transaction; binary values on both
+            // servers are stored as the same hex.
+            Assert.Equal("pumped=Successful total=Failed cursor=Successful binary=Successful", CaseRuns.States(runners));
+            Assert.Contains(">4142<", runners["binary"].CaseExecuteResult.ListStatementResult[0].ListRecordsetExecutionResult[0].XElmtRecords[0].ToString());
             Assert.Equal("4.00", runners["total"].CaseExecuteResult.ListStatementResult[0].ListScalarExecutionResult[0].ScalarValue);
             Assert.Equal(0, PgRowCount());
         }

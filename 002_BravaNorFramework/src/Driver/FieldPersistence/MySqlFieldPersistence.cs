@@ -59,7 +59,13 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                     (int)MySqlDbType.Time,
                     (int)MySqlDbType.Bit,
                     (int)MySqlDbType.Guid,
-                    (int)MySqlDbType.JSON
+                    (int)MySqlDbType.JSON,
+                    (int)MySqlDbType.Binary,
+                    (int)MySqlDbType.VarBinary,
+                    (int)MySqlDbType.TinyBlob,
+                    (int)MySqlDbType.Blob,
+                    (int)MySqlDbType.MediumBlob,
+                    (int)MySqlDbType.LongBlob
                 });
                 return types;
             }

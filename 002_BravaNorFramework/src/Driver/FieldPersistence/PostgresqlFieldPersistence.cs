@@ -44,7 +44,8 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                       (int)NpgsqlDbType.Interval,
                       (int)NpgsqlDbType.TimeTZ,
                       (int)NpgsqlDbType.Name,
-                      (int)NpgsqlDbType.Varchar
+                      (int)NpgsqlDbType.Varchar,
+                      (int)NpgsqlDbType.Bytea
                 };
             }
         }
@@ -89,6 +90,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 case NpgsqlDbType.Interval:
                 case NpgsqlDbType.TimeTZ:
                 case NpgsqlDbType.Name:
+                case NpgsqlDbType.Bytea:
                     return FieldPersistenceHelper.SafeConvertToString(value);
                 default:
                     throw new NotSupportedException(strArgumentTypeName);
