@@ -1,12 +1,15 @@
 // Stand-in for Devart dotConnect for Oracle's ADO.NET classes (the package is not served here):
 // the connection, command, parameter and connection-string builder members that the suite calls.
 // Opening a connection hands on to System.Data.OracleClient, so a machine without an Oracle
-// client or server reports that provider's own connect error.
+// client or server reports that provider's own connect error. A command runs as a
+// System.Data.OracleClient command: each parameter's type (OracleDbType, cursors included) and
+// value are handed on, and output, input-output and return values are copied back after it ran.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using InnerType = System.Data.OracleClient.OracleType;
 
 namespace Devart.Data.Oracle
 {
@@ -234,6 +237,18 @@ namespace Devart.Data.Oracle
             return new OracleParameter();
         }
 
+        private static readonly Dictionary<OracleDbType, InnerType> InnerTypes = new Dictionary<OracleDbType, InnerType>
+        {
+            { OracleDbType.VarChar, InnerType.VarChar }, { OracleDbType.Char, InnerType.Char },
+            { OracleDbType.NChar, InnerType.NChar }, { OracleDbType.NVarChar, InnerType.NVarChar },
+            { OracleDbType.Number, InnerType.Number }, { OracleDbType.Date, InnerType.DateTime },
+            { OracleDbType.TimeStamp, InnerType.Timestamp }, { OracleDbType.TimeStampLTZ, InnerType.TimestampLocal },
+            { OracleDbType.TimeStampTZ, InnerType.TimestampWithTZ }, { OracleDbType.IntervalDS, InnerType.IntervalDayToSecond },
+            { OracleDbType.IntervalYM, InnerType.IntervalYearToMonth }, { OracleDbType.Integer, InnerType.Int32 },
+            { OracleDbType.Float, InnerType.Float }, { OracleDbType.Double, InnerType.Double },
+            { OracleDbType.RowId, InnerType.RowId }, { OracleDbType.Cursor, InnerType.Cursor }
+        };
+
         private DbCommand CreateInnerCommand()
         {
             var connection = DbConnection as OracleConnection;
@@ -245,29 +260,53 @@ namespace Devart.Data.Oracle
             command.Transaction = DbTransaction;
             foreach (OracleParameter p in parameters)
             {
-                DbParameter target = command.CreateParameter();
+                var target = (System.Data.OracleClient.OracleParameter)command.CreateParameter();
                 target.ParameterName = p.ParameterName;
                 target.Direction = p.Direction;
+                InnerType type;
+                if (InnerTypes.TryGetValue(p.OracleDbType, out type))
+                    target.OracleType = type;
                 target.Size = p.Size;
-                target.Value = p.Value ?? DBNull.Value;
+                object value = p.Value ?? DBNull.Value;
+                if (value is OracleIntervalDS)
+                    value = ((OracleIntervalDS)value).Value;
+                else if (value is OracleIntervalYM)
+                    value = ((OracleIntervalYM)value).TotalMonths;
+                target.Value = value;
                 command.Parameters.Add(target);
             }
             return command;
         }
 
+        /// <summary>
+        /// Runs the handed-on command, then copies every non-input parameter's value back (a cursor
+        /// comes back as the provider's data reader).
+        /// </summary>
+        private T Run<T>(Func<DbCommand, T> execute)
+        {
+            DbCommand command = CreateInnerCommand();
+            T result = execute(command);
+            for (int i = 0; i < parameters.Count; i++)
+            {
+                if (parameters[i].Direction != ParameterDirection.Input)
+                    parameters[i].Value = command.Parameters[i].Value;
+            }
+            return result;
+        }
+
         public override int ExecuteNonQuery()
         {
-            return CreateInnerCommand().ExecuteNonQuery();
+            return Run(command => command.ExecuteNonQuery());
         }
 
         public override object ExecuteScalar()
         {
-            return CreateInnerCommand().ExecuteScalar();
+            return Run(command => command.ExecuteScalar());
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            return CreateInnerCommand().ExecuteReader(behavior);
+            return Run(command => command.ExecuteReader(behavior));
         }
     }
 
