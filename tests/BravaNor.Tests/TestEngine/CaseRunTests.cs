@@ -241,7 +241,7 @@ namespace BravaNor.Tests.TestEngine
             RuntimeInfo.GetInstance().SoftwareEditionOption.TestInSandboxEnabled = false;
             Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(loader, CaseRunType.Normal);
 
-            Assert.Equal("pumped=Uncertain total=Uncertain cursor=Successful", CaseRuns.States(runners));
+            Assert.Equal("pumped=Uncertain total=Uncertain cursor=Successful binary=Successful", CaseRuns.States(runners));
             Assert.Empty(runners["total"].CaseExecuteResult.ListStatementResult);
             Assert.Equal(0, PgRowCount());
         }
