@@ -267,10 +267,10 @@ namespace BravaNor.GuiRunner.UI
                     this.m_ListReferRecordsetFieldName = referFields;
 
                     this.m_ResultsetAvailable = true;
-                    // Set-style diff depends only on whether the two field-name lists match. The
+                    // Set-style diff requires both sides to be recordsets whose field-name lists match. The
                     // hint chosen below reports why it is off: field mismatch when both sides are
                     // recordsets, otherwise a side that is not a recordset.
-                    this.m_CanPerformSetDiff = VerifyRecordsetsHaveSameFields(this.m_ListTargetRecordsetFieldName, this.m_ListReferRecordsetFieldName);
+                    this.m_CanPerformSetDiff = isTargetRecordset && isReferRecordset && VerifyRecordsetsHaveSameFields(this.m_ListTargetRecordsetFieldName, this.m_ListReferRecordsetFieldName);
                     if (this.m_CanPerformSetDiff == false)
                     {
                         if (isReferRecordset && isTargetRecordset)
