@@ -20,21 +20,23 @@ namespace BravaNor.Framework.Storage.IO
         {
             var writerSettings = new XmlWriterSettings();
 
-            writerSettings.Encoding = Encoding.UTF8;
+            writerSettings.Encoding = new UTF8Encoding(false);
             writerSettings.Indent = true;
             writerSettings.IndentChars = "  ";
             writerSettings.NewLineChars = Environment.NewLine;
 
-            var xmlContent = new StringBuilder();
-            // The writer needs closing before the builder is read, or buffered output may be
+            var stream = new MemoryStream();
+            // The writer needs closing before the stream is read, or buffered output may be
             // missing.
-            var writer = XmlWriter.Create(xmlContent, writerSettings);
+            var writer = XmlWriter.Create(stream, writerSettings);
 
             var xd = new XDocument(rootElement);
 
             xd.Save(writer);
 
             writer.Close();
+
+            var xmlContent = new StringBuilder(writerSettings.Encoding.GetString(stream.ToArray()));
 
             return xmlContent;
         }
