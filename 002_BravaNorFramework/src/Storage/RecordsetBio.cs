@@ -30,7 +30,7 @@ namespace BravaNor.Framework.Storage
 
 
 
-        object IRecordsetStorage.ResultData
+        object ResultData
         {
             get { return null; }
         }
