@@ -28,7 +28,7 @@ namespace BravaNor.Framework.Storage
         /// Returns the held XML element itself, so a caller who changes it also changes this
         /// storage's copy.
         /// </summary>
-        XElement IScalarStorage.Serialize
+        public XElement Serialize
         {
             get { return this._returnValueSection_scalar; }
         }
