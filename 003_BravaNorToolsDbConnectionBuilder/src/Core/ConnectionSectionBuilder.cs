@@ -6,8 +6,8 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core
     internal static class ConnectionSectionBuilder
     {
         /// <summary>
-        /// Builds the dbConnection element for the tool's configuration. The values go in
-        /// unescaped, so only double quotes in the connection string are dealt with.
+        /// Builds the dbConnection element for the tool's configuration. The provider name goes in
+        /// unescaped; in the connection string, ampersands, less-than signs and double quotes are dealt with.
         /// </summary>
         public static string BuildConnectionSection(string providerName, string connectionString)
         {
@@ -15,7 +15,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core
             // Double quotes would end the connectionString attribute early, so they become single
             // quotes. For example, Extended Properties="Excel 8.0;HDR=YES" turns into Extended
             // Properties='Excel 8.0;HDR=YES'.
-            connectionString = connectionString.Replace("\"", "'");
+            connectionString = connectionString.Replace("&", "&amp;").Replace("<", "&lt;").Replace("\"", "'");
             var retVal = string.Format(connectionSectionTemplate, connectionString, providerName);
             return retVal;
         }
