@@ -53,6 +53,7 @@ namespace EasyWMI.Controllers.root.CIMV2
 			catch (Exception ex)
 			{
 				Debug.WriteLine(ex.Message);
+				return mList;
 			}
 
 			int count = 0;
