@@ -32,7 +32,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             {
                 MObject = GetObjectCollection("Win32_PerfRawData_NETFramework_NETCLRJit");
             }
-            catch (Exception e) { Debug.WriteLine(e.Message); }
+            catch (Exception e) { Debug.WriteLine(e.Message); return _Win32_PerfRawData_NETFramework_NETCLRJitCollection; }
             int sys = 0;
             var models = MObject.GetEnumerator();
             // i bounds the loop, and the enumerator is advanced inside, once per iteration.
