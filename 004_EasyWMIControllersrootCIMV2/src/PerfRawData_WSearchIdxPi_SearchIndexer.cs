@@ -33,6 +33,7 @@ namespace EasyWMI.Controllers.root.CIMV2
                 MObject = GetObjectCollection("Win32_PerfRawData_WSearchIdxPi_SearchIndexer");
             }
             catch (Exception e) { Debug.WriteLine(e.Message); }
+            if (MObject == null) return _Win32_PerfRawData_WSearchIdxPi_SearchIndexerCollection;
             int sys = 0;
             var models = MObject.GetEnumerator();
             // The loop runs MObject.Count times and moves the enumerator once per pass, keeping
