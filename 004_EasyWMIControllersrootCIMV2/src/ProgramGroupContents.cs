@@ -33,6 +33,7 @@ namespace EasyWMI.Controllers.root.CIMV2
                 MObject = GetObjectCollection("Win32_ProgramGroupContents");
             }
             catch (Exception e) { Debug.WriteLine(e.Message); }
+            if (MObject == null) return _Win32_ProgramGroupContentsCollection;
             int sys = 0;
             var models = MObject.GetEnumerator();
             for (int i = 0; i < MObject.Count; i++)
