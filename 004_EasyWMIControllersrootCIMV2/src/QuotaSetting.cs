@@ -32,7 +32,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             {
                 MObject = GetObjectCollection("Win32_QuotaSetting");
             }
-            catch (Exception e) { Debug.WriteLine(e.Message); }
+            catch (Exception e) { Debug.WriteLine(e.Message); return _Win32_QuotaSettingCollection; }
             int sys = 0;
             var models = MObject.GetEnumerator();
             // The counter i bounds the loop, and MoveNext below advances the enumerator exactly
