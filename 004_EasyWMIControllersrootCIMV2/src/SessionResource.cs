@@ -37,8 +37,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             System.Management.ManagementObjectCollection ManagementObjectCollection = null;
 
             IList<Models.root.CIMV2.Win32_SessionResource> returnList = new List<Models.root.CIMV2.Win32_SessionResource>();
-            // A failed query is only logged. The null collection then makes the enumerator call
-            // below throw.
+            // A failed query is logged and an empty list is returned.
             try
             {
                 ManagementObjectCollection = GetObjectCollection("Win32_SessionResource");
@@ -46,6 +45,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             catch (Exception e)
             {
                 System.Diagnostics.Debug.WriteLine(e.Message);
+                return returnList;
             }
             System.Management.ManagementObjectCollection.ManagementObjectEnumerator enu = ManagementObjectCollection.GetEnumerator();
             for (int i = 0; i < ManagementObjectCollection.Count; i++)
