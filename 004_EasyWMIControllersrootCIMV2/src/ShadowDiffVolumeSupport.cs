@@ -37,8 +37,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             System.Management.ManagementObjectCollection ManagementObjectCollection = null;
 
             IList<Models.root.CIMV2.Win32_ShadowDiffVolumeSupport> returnList = new List<Models.root.CIMV2.Win32_ShadowDiffVolumeSupport>();
-            // Query errors are only logged, and the code continues with a null collection. The
-            // GetEnumerator call below then fails outside this try block.
+            // A failed query is logged and an empty list is returned.
             try
             {
                 ManagementObjectCollection = GetObjectCollection("Win32_ShadowDiffVolumeSupport");
@@ -46,6 +45,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             catch (Exception e)
             {
                 System.Diagnostics.Debug.WriteLine(e.Message);
+                return returnList;
             }
             System.Management.ManagementObjectCollection.ManagementObjectEnumerator enu = ManagementObjectCollection.GetEnumerator();
             // Count and the enumerator are walked together, so one MoveNext per pass stays aligned
