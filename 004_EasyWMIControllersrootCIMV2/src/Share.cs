@@ -37,8 +37,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             System.Management.ManagementObjectCollection ManagementObjectCollection = null;
 
             IList<Models.root.CIMV2.Win32_Share> returnList = new List<Models.root.CIMV2.Win32_Share>();
-            // On a failed query only a debug line is written. The null collection then makes the
-            // enumerator call below throw.
+            // On a failed query a debug line is written and an empty list is returned.
             try
             {
                 ManagementObjectCollection = GetObjectCollection("Win32_Share");
@@ -46,6 +45,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             catch (Exception e)
             {
                 System.Diagnostics.Debug.WriteLine(e.Message);
+                return returnList;
             }
             System.Management.ManagementObjectCollection.ManagementObjectEnumerator enu = ManagementObjectCollection.GetEnumerator();
             for (int i = 0; i < ManagementObjectCollection.Count; i++)
