@@ -37,8 +37,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             System.Management.ManagementObjectCollection ManagementObjectCollection = null;
 
             IList<Models.root.CIMV2.Win32_SystemProgramGroups> returnList = new List<Models.root.CIMV2.Win32_SystemProgramGroups>();
-            // A failed query is only written to debug output. The collection stays null, and the
-            // GetEnumerator call below then throws.
+            // A failed query is only written to debug output, and an empty list is returned.
             try
             {
                 ManagementObjectCollection = GetObjectCollection("Win32_SystemProgramGroups");
@@ -46,6 +45,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             catch (Exception e)
             {
                 System.Diagnostics.Debug.WriteLine(e.Message);
+                return returnList;
             }
             System.Management.ManagementObjectCollection.ManagementObjectEnumerator enu = ManagementObjectCollection.GetEnumerator();
             // The enumerator is advanced once per counted item, so each loop pass takes the next
