@@ -32,7 +32,7 @@ namespace EasyWMI.Controllers.root.CIMV2
             {
                 MObject = GetObjectCollection("Win32_USBControllerDevice");
             }
-            catch (Exception e) { Debug.WriteLine(e.Message); }
+            catch (Exception e) { Debug.WriteLine(e.Message); return _Win32_USBControllerDeviceCollection; }
             int sys = 0;
             var models = MObject.GetEnumerator();
             for (int i = 0; i < MObject.Count; i++)
