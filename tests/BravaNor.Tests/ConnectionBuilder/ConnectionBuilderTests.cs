@@ -16,6 +16,7 @@ namespace BravaNor.Tests.ConnectionBuilder
         [InlineData("MS SQL Server Driver", "System.Data.SqlClient", "", "sales")]
         [InlineData("MySQL Driver", "MySql.Data.MySqlClient", "3307", "sales")]
         [InlineData("Postgresql Driver", "Npgsql", "5433", "sales")]
+        [InlineData("MySQL Driver", "MySql.Data.MySqlClient", "3307", "r&d<2")]
         public void SectionBuiltFromCredentialsReadsBack(string displayName, string providerName, string port, string database)
         {
             var provider = new PluginProvider();

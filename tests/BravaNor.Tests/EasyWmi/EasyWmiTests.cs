@@ -137,6 +137,13 @@ namespace BravaNor.Tests.EasyWmi
             Assert.Equal("localized", Assert.Single(localized).Name);
         }
 
+        // A query that fails (here: no root\CIMV2 in the repository) gives an empty list.
+        [Fact]
+        public void FailedQueryGivesAnEmptyList()
+        {
+            Assert.Empty(WithRepository("", () => new Share().SelectAll()));
+        }
+
         [Fact]
         public void CopyLeavesMismatchedTypesAtTheirDefaultAndSetsThePathOnceAPropertyIsCopied()
         {
