@@ -35,9 +35,9 @@ namespace BravaNor.Framework.DbObject
             object resultsetData;
             List<string> recordFields;
             List<FieldMetaData> fieldsMetaData;
-            bool resultsetIsScalar;
+            bool resultsetIsRecordset;
             int resultScalarIndex;
-            bool tryGetAssertionResultsetResult = runner.TryGetAssertionResultset(out resultsetData, out recordFields, out fieldsMetaData, out  resultsetIsScalar, out  resultScalarIndex);
+            bool tryGetAssertionResultsetResult = runner.TryGetAssertionResultset(out resultsetData, out recordFields, out fieldsMetaData, out  resultsetIsRecordset, out  resultScalarIndex);
             // The step fails with BravaNorException naming the case when the source produced no
             // result for its outputArgument.
             if (!tryGetAssertionResultsetResult)
@@ -48,7 +48,7 @@ namespace BravaNor.Framework.DbObject
 
             PumpSourceResult pumpSourceResult = new PumpSourceResult();
             pumpSourceResult.ResultsetData = resultsetData;
-            pumpSourceResult.ResultsetIsScalar = !resultsetIsScalar;
+            pumpSourceResult.ResultsetIsScalar = !resultsetIsRecordset;
             if (pumpSourceResult.ResultsetIsScalar)
             {
                 // Records the name of the output argument that supplied the value at
