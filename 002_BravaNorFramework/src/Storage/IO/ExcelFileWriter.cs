@@ -30,12 +30,12 @@ namespace BravaNor.Framework.Storage.IO
             cmd.CommandText = createSql;
             cmd.ExecuteNonQuery();
 
-            string insertSql = @"UPDATE [Sheet1$A1:A1] Set F1='{0}'";
+            string titleSql = @"UPDATE [Sheet1$A1:A1] Set F1='{0}'";
 
             // Doubling single quotes keeps the title inside the SQL string literal; "O'Neil"
             // becomes 'O''Neil'.
             sheetTitle = sheetTitle.Replace("'", "''");
-            cmd.CommandText = string.Format(insertSql, sheetTitle);
+            cmd.CommandText = string.Format(titleSql, sheetTitle);
             cmd.ExecuteNonQuery();
 
         }
@@ -51,7 +51,7 @@ namespace BravaNor.Framework.Storage.IO
 
             // Stays empty when there is neither a group name nor any value, and InsertRow then
             // skips the row.
-            var insertSqlEmpty = string.Empty;
+            var insertRowSql = string.Empty;
 
             var columnNames = new StringBuilder();
             var columnValues = new StringBuilder();
@@ -92,10 +92,10 @@ namespace BravaNor.Framework.Storage.IO
                 columnNames.Length--;
                 columnValues.Length--;
 
-                insertSqlEmpty = string.Format(insertSql, columnNames.ToString(), columnValues.ToString());
+                insertRowSql = string.Format(insertSql, columnNames.ToString(), columnValues.ToString());
             }
 
-            return insertSqlEmpty;
+            return insertRowSql;
 
 
         }
@@ -214,10 +214,10 @@ namespace BravaNor.Framework.Storage.IO
 
                             // Values are taken in element order, so each row's elements need to
                             // share the order of the header row.
-                            var containsNoValue = from field in e.Elements()
-                                                  select field.Value;
+                            var fieldValues = from field in e.Elements()
+                                              select field.Value;
 
-                            insertSql = this.BuildInsertRowSql(rowsGroupName, containsNoValue);
+                            insertSql = this.BuildInsertRowSql(rowsGroupName, fieldValues);
 
                             this.InsertRow(insertSql, cmd);
                         }

@@ -76,21 +76,18 @@ namespace BravaNor.Framework.Storage.IO
             return connString;
         }
 
-        /// <summary>
-        /// Returns SQL despite the variable's name.
-        /// </summary>
         public static string GetTableCreationSQL(bool is2007Excel)
         {
-            string connString;
+            string creationSql;
             if (!is2007Excel)
             {
-                connString = GetExcel2003TableCreationSQL();
+                creationSql = GetExcel2003TableCreationSQL();
             }
             else
             {
-                connString = GetExcel2007TableCreationSQL();
+                creationSql = GetExcel2007TableCreationSQL();
             }
-            return connString;
+            return creationSql;
         }
         
         /// <summary>
