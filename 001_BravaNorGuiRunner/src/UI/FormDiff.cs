@@ -226,10 +226,10 @@ namespace BravaNor.GuiRunner.UI
             List<String> targetFields;
             List<FieldMetaData> targetFieldMetas;
             bool isTargetRecordset;
-            int targetRecordsetFormat;
+            int targetResultIndex;
             isTargetOK = UnitTestRunner.TargetStmtRunner.TryGetAssertionResultset(out targetResultset,
                 out targetFields, out targetFieldMetas,
-                out isTargetRecordset, out targetRecordsetFormat);
+                out isTargetRecordset, out targetResultIndex);
             // If either resultset cannot be obtained, the flags stay false and the diff buttons
             // stay disabled from FormDiff_Load.
             if (isTargetOK == true)
@@ -239,10 +239,10 @@ namespace BravaNor.GuiRunner.UI
                 List<String> referFields;
                 List<FieldMetaData> referFieldMetas;
                 bool isReferRecordset;
-                int referRecordsetFormat;
+                int referResultIndex;
                 isReferOK = UnitTestRunner.ReferStmtRunner.TryGetAssertionResultset(out referResultset,
                      out referFields, out referFieldMetas,
-                     out isReferRecordset, out referRecordsetFormat);
+                     out isReferRecordset, out referResultIndex);
                 if (isReferOK == true)
                 {
                     // When either side is not a recordset, only the sequence diff is offered; it
@@ -557,19 +557,19 @@ namespace BravaNor.GuiRunner.UI
         /// <returns>结果集字符串</returns>
         private String GetResultsetText(object resultset, bool isRecordset)
         {
-            String resulsetText;
+            String resultsetText;
             if (isRecordset)
             {
                 // Recordsets are cast to IEnumerable<XElement> and rendered as text. Other
                 // resultsets use ToString.
                 RecordsetXElmtTextWriter recordsetWriter = new RecordsetXElmtTextWriter((IEnumerable<XElement>)resultset, true, -1);
-                resulsetText = recordsetWriter.StringBuilder.ToString();
+                resultsetText = recordsetWriter.StringBuilder.ToString();
             }
             else
             {
-                resulsetText = resultset.ToString();
+                resultsetText = resultset.ToString();
             }
-            return resulsetText;
+            return resultsetText;
         }
         /// <summary>
         /// 将界面设置繁忙状态

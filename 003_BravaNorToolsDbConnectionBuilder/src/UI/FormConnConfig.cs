@@ -296,10 +296,10 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
             {
                 // Any exception from steps 1 to 5 ends here and is reported with this message, and
                 // the first tab stays active.
-                string zhFormat = "Db of ProviderName='{0}' is not implemented yet.";
-                string zhContent = string.Format(zhFormat, providerName);
+                string messageFormat = "Db of ProviderName='{0}' is not implemented yet.";
+                string message = string.Format(messageFormat, providerName);
 
-                MessageBox.Show(zhContent,
+                MessageBox.Show(message,
                     "Info", MessageBoxButtons.OK, MessageBoxIcon.Error
                 );
             }
@@ -344,8 +344,8 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
             }
             catch (Exception ex)
             {
-                string zh = ex.Message;
-                MessageBox.Show(zh,
+                string message = ex.Message;
+                MessageBox.Show(message,
                     "Info", MessageBoxButtons.OK, MessageBoxIcon.Error
                 );
                 return;
@@ -395,8 +395,8 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
                         }
                         else
                         {
-                            string zh = "Cannot convert connection section. Please check.";
-                            MessageBox.Show(zh,
+                            string message = "Cannot convert connection section. Please check.";
+                            MessageBox.Show(message,
                                 "Info", MessageBoxButtons.OK, MessageBoxIcon.Information
                             );
                         }
@@ -405,8 +405,8 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
                 }
                 catch (Exception ex)
                 {
-                    string zh = "Connect failed." + Environment.NewLine + ex.Message;
-                    MessageBox.Show(zh,
+                    string message = "Connect failed." + Environment.NewLine + ex.Message;
+                    MessageBox.Show(message,
                         "Info", MessageBoxButtons.OK, MessageBoxIcon.Error
                     );
                 }

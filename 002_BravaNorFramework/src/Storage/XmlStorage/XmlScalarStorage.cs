@@ -30,19 +30,19 @@ namespace BravaNor.Framework.Storage.XmlStorage
 
             //2.Determing whether use CDATA during the writing process. 
 
-            object useCDATA;
+            object content;
 
             if (this.NeedUseCData(fieldValueText, this.m_ScalarValueType))
             {
-                useCDATA = new XCData(fieldValueText);
+                content = new XCData(fieldValueText);
 
             }
             else
             {
-                useCDATA = fieldValueText;
+                content = fieldValueText;
             }
             
-            XElement root = new XElement("resultsetData", useCDATA);
+            XElement root = new XElement("resultsetData", content);
 
             return root;
         }

@@ -60,16 +60,16 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core.Plugin
         /// </summary>
         public override bool Equals(object obj)
         {
-            var retVal = obj as PluginNamePair;
+            var other = obj as PluginNamePair;
             // Returns false for null or for an object of another type. The second condition is
             // always true inside an instance method.
-            if (null == retVal && null != this)
+            if (null == other && null != this)
             {
                 return false;
             }
 
-            if (string.Equals(retVal.ProviderName, ProviderName, StringComparison.OrdinalIgnoreCase) &&
-                string.Equals(retVal.DisplayName, DisplayName, StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(other.ProviderName, ProviderName, StringComparison.OrdinalIgnoreCase) &&
+                string.Equals(other.DisplayName, DisplayName, StringComparison.OrdinalIgnoreCase))
             {
                 return true;
             }
