@@ -39,13 +39,13 @@ namespace BravaNor.Tools.Xml2Excel
             var doc = XDocument.Load(xmlFile);
             // Two input shapes are accepted: a root holding a resultsetData element, or a root
             // whose direct children are row elements.
-            var l_resultsetData = doc.Root.Element("resultsetData");
+            var resultsetData = doc.Root.Element("resultsetData");
 
             var excelWriter = new ExcelExportWriter();
-            if (l_resultsetData != null)
+            if (resultsetData != null)
             {
                 // long.MaxValue is passed as the limit, so the export is not capped by this tool.
-                excelWriter.Export(excelFile, l_resultsetData, long.MaxValue);
+                excelWriter.Export(excelFile, resultsetData, long.MaxValue);
             }
             else
             {

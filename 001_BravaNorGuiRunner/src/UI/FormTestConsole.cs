@@ -849,17 +849,17 @@ namespace BravaNor.GuiRunner.UI
         {
             List<string> listBrief = new List<string>();
             PerfCaseViewItem caseViewItem;
-            StringBuilder breifLine;
+            StringBuilder briefLine;
             foreach (DataGridViewRow row in listRows)
             {
                 caseViewItem = (PerfCaseViewItem)row.DataBoundItem;
-                breifLine = new StringBuilder();
-                breifLine.Append("CaseName=").Append(caseViewItem.CaseName).Append(", ");
-                breifLine.Append("TestState=").Append(caseViewItem.State).Append(", ");
-                breifLine.Append("ExecutionTime=").Append(caseViewItem.ExecutionTime).Append(", ");
-                breifLine.Append("FetchTime=").Append(caseViewItem.FetchTime).Append(", ");
-                breifLine.Append("TotalTime=").Append(caseViewItem.TotalTime);
-                listBrief.Add(breifLine.ToString());
+                briefLine = new StringBuilder();
+                briefLine.Append("CaseName=").Append(caseViewItem.CaseName).Append(", ");
+                briefLine.Append("TestState=").Append(caseViewItem.State).Append(", ");
+                briefLine.Append("ExecutionTime=").Append(caseViewItem.ExecutionTime).Append(", ");
+                briefLine.Append("FetchTime=").Append(caseViewItem.FetchTime).Append(", ");
+                briefLine.Append("TotalTime=").Append(caseViewItem.TotalTime);
+                listBrief.Add(briefLine.ToString());
             }
             return listBrief;
         }
@@ -868,15 +868,15 @@ namespace BravaNor.GuiRunner.UI
         {
             List<string> listBrief = new List<string>();
             UnitCaseViewItem caseViewItem;
-            StringBuilder breifLine;
+            StringBuilder briefLine;
             foreach (DataGridViewRow row in listRows)
             {
                 caseViewItem = (UnitCaseViewItem)row.DataBoundItem;
-                breifLine = new StringBuilder();
-                breifLine.Append("CaseName=").Append(caseViewItem.CaseName).Append(", ");
-                breifLine.Append("TestState=").Append(caseViewItem.State).Append(", ");
-                breifLine.Append("Assertion=").Append(caseViewItem.AssertionText);
-                listBrief.Add(breifLine.ToString());
+                briefLine = new StringBuilder();
+                briefLine.Append("CaseName=").Append(caseViewItem.CaseName).Append(", ");
+                briefLine.Append("TestState=").Append(caseViewItem.State).Append(", ");
+                briefLine.Append("Assertion=").Append(caseViewItem.AssertionText);
+                listBrief.Add(briefLine.ToString());
             }
             return listBrief;
         }
@@ -1466,14 +1466,14 @@ namespace BravaNor.GuiRunner.UI
 
         private void ZoomInXmlBrowser()
         {
-            float fontSec = this.m_XmlSectionWebBrowser2.XmlFont.Size;
+            float fontSize = this.m_XmlSectionWebBrowser2.XmlFont.Size;
             // Growth stops once the size passes 50. From 8.25 it tops out at 50.25.
-            if (fontSec <= 50f)
+            if (fontSize <= 50f)
             {
-                fontSec = fontSec + 1;
+                fontSize = fontSize + 1;
             }
             this.m_XmlSectionWebBrowser2.XmlFont = new System.Drawing.Font(
-                this.m_XmlSectionWebBrowser2.XmlFont.FontFamily, fontSec);
+                this.m_XmlSectionWebBrowser2.XmlFont.FontFamily, fontSize);
             try
             {
                 this.m_XmlSectionWebBrowser2.Reload();
@@ -1490,14 +1490,14 @@ namespace BravaNor.GuiRunner.UI
 
         private void ZoomOutXmlBrowser()
         {
-            float fontSec = this.m_XmlSectionWebBrowser2.XmlFont.Size;
+            float fontSize = this.m_XmlSectionWebBrowser2.XmlFont.Size;
             // Shrinking stops once the size drops below 5. From 8.25 it bottoms out at 4.25.
-            if (fontSec >= 5f)
+            if (fontSize >= 5f)
             {
-                fontSec = fontSec - 1;
+                fontSize = fontSize - 1;
             }
             this.m_XmlSectionWebBrowser2.XmlFont = new System.Drawing.Font(
-                this.m_XmlSectionWebBrowser2.XmlFont.FontFamily, fontSec);
+                this.m_XmlSectionWebBrowser2.XmlFont.FontFamily, fontSize);
             try
             {
                 this.m_XmlSectionWebBrowser2.Reload();

@@ -17,8 +17,8 @@ namespace BravaNor.Framework.Diff
         /// </summary>
         Bag<XElement> _intersectLines;
         Bag<XElement> _unionLines;
-        Bag<XElement> _intersectLinesRsBagOneSide;
-        Bag<XElement> _intersectLinesRsBagTheOtherSide;
+        Bag<XElement> _targetLines;
+        Bag<XElement> _referLines;
         Bag<XElement> _diffLines;
         #endregion
 
@@ -29,9 +29,9 @@ namespace BravaNor.Framework.Diff
         {
             // Records are equal when their XML text is, as in the assertions.
             XElmtRecordEqualityComparer comparer = new XElmtRecordEqualityComparer();
-            _intersectLinesRsBagOneSide = new Bag<XElement>(targetRecords, comparer);
-            _intersectLinesRsBagTheOtherSide = new Bag<XElement>(referRecords, comparer);
-            _intersectLines = _intersectLinesRsBagOneSide.Intersection(_intersectLinesRsBagTheOtherSide);
+            _targetLines = new Bag<XElement>(targetRecords, comparer);
+            _referLines = new Bag<XElement>(referRecords, comparer);
+            _intersectLines = _targetLines.Intersection(_referLines);
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace BravaNor.Framework.Diff
         /// </summary>
         public void ShowAdded(out IEnumerable<XElement> addedLines)
         {
-            addedLines = _intersectLinesRsBagOneSide.Difference(_intersectLinesRsBagTheOtherSide);
+            addedLines = _targetLines.Difference(_referLines);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace BravaNor.Framework.Diff
         /// </summary>
         public void ShowDeleted(out IEnumerable<XElement> deletedLines)
         {
-            deletedLines = _intersectLinesRsBagTheOtherSide.Difference(_intersectLinesRsBagOneSide);
+            deletedLines = _referLines.Difference(_targetLines);
         }
     }
 }

@@ -84,14 +84,14 @@ namespace BravaNor.Framework.Assertion.Xml
 
             // Each name is followed by a line break, so ["AB","C"] and ["A","BC"] produce
             // different joined strings.
-            foreach (var bone in actualMetaData)
+            foreach (var fieldMeta in actualMetaData)
             {
-                actualFieldNameLine.AppendLine(bone.ActualOutputUpperName);
+                actualFieldNameLine.AppendLine(fieldMeta.ActualOutputUpperName);
             }
 
-            foreach (var bone in expectedMetaData)
+            foreach (var fieldMeta in expectedMetaData)
             {
-                expectedFieldNameLine.AppendLine(bone.ActualOutputUpperName);
+                expectedFieldNameLine.AppendLine(fieldMeta.ActualOutputUpperName);
             }
 
             if (!string.Equals(

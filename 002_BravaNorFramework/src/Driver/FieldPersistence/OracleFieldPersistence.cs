@@ -56,12 +56,12 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         {
             OracleType ot = (OracleType)valueType;
             const string strExceptionMsg = "{0} type is not supported.";
-            string strArgumentTypeName = string.Format(strExceptionMsg, ot.ToString());
+            string notSupportedMessage = string.Format(strExceptionMsg, ot.ToString());
             // This membership check and the switch below list the same types. A type added to one
             // but not the other still throws.
             if (!ListSupportedScalarDataType.Contains(valueType))
             {
-                throw new NotSupportedException(strArgumentTypeName);
+                throw new NotSupportedException(notSupportedMessage);
             }
 
             switch (ot)
@@ -83,7 +83,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 case OracleType.Double:
                     return FieldPersistenceHelper.SafeConvertToString(value);
                 default:
-                    throw new NotSupportedException(strArgumentTypeName);
+                    throw new NotSupportedException(notSupportedMessage);
             }
         }
 

@@ -57,17 +57,17 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 
         public string ConvertToString(object value, int valueType)
         {
-            NpgsqlDbType ot = (NpgsqlDbType)valueType;
+            NpgsqlDbType dbType = (NpgsqlDbType)valueType;
             const string strExceptionMsg = "{0} type is not supported.";
-            string strArgumentTypeName = string.Format(strExceptionMsg, ot.ToString());
+            string notSupportedMessage = string.Format(strExceptionMsg, dbType.ToString());
 
             // Refcursor and any unlisted type throw here, before the switch runs.
             if (!ListSupportedScalarDataType.Contains(valueType))
             {
-                throw new NotSupportedException(strArgumentTypeName);
+                throw new NotSupportedException(notSupportedMessage);
             }
 
-            switch (ot)
+            switch (dbType)
             {
                 case NpgsqlDbType.Bigint:
                 case NpgsqlDbType.Boolean:
@@ -93,7 +93,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 case NpgsqlDbType.Bytea:
                     return FieldPersistenceHelper.SafeConvertToString(value);
                 default:
-                    throw new NotSupportedException(strArgumentTypeName);
+                    throw new NotSupportedException(notSupportedMessage);
             }
         }
 
@@ -103,9 +103,9 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         /// </summary>
         public decimal RestoreStringToDecimal(string valueStr, int valueType)
         {
-            NpgsqlDbType ot = (NpgsqlDbType)valueType;
+            NpgsqlDbType dbType = (NpgsqlDbType)valueType;
 
-            switch (ot)
+            switch (dbType)
             {
                 case NpgsqlDbType.Bigint:
                 case NpgsqlDbType.Double:
@@ -119,15 +119,15 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 case NpgsqlDbType.Interval:
                     return (decimal)TimeSpan.Parse(valueStr, CultureInfo.InvariantCulture).TotalSeconds;
                 default:
-                    throw new NotSupportedException(string.Format("{0} type is not supported.", ot.ToString()));
+                    throw new NotSupportedException(string.Format("{0} type is not supported.", dbType.ToString()));
             }
         }
 
         public Devart.Data.Oracle.OracleNumber RestoreStringToLargeDecimal(string valueStr, int valueType)
         {
-            NpgsqlDbType ot = (NpgsqlDbType)valueType;
+            NpgsqlDbType dbType = (NpgsqlDbType)valueType;
 
-            switch (ot)
+            switch (dbType)
             {
                 case NpgsqlDbType.Bigint:
                 case NpgsqlDbType.Double:
@@ -142,7 +142,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
                 case NpgsqlDbType.Interval:
                     return new Devart.Data.Oracle.OracleNumber(RestoreStringToDecimal(valueStr, valueType));
                 default:
-                    throw new NotSupportedException(string.Format("{0} type is not supported.", ot.ToString()));
+                    throw new NotSupportedException(string.Format("{0} type is not supported.", dbType.ToString()));
             }
         }
 
@@ -152,9 +152,9 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         /// </summary>
         public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
         {
-            NpgsqlDataReader odr = (NpgsqlDataReader)(object)dataReader;
+            NpgsqlDataReader npgsqlReader = (NpgsqlDataReader)(object)dataReader;
             // Npgsql 4.1 gives the column's type through its schema (null when it has no mapping).
-            NpgsqlDbType? columnDbType = odr.GetColumnSchema()[columnIndex].NpgsqlDbType;
+            NpgsqlDbType? columnDbType = npgsqlReader.GetColumnSchema()[columnIndex].NpgsqlDbType;
             return columnDbType.HasValue ? (int)columnDbType.Value : -1;
         }
 
@@ -170,8 +170,8 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         public bool IsStringType(int valueType)
         {
             bool isStringTye = false;
-            NpgsqlDbType ot = (NpgsqlDbType)valueType;
-            switch (ot)
+            NpgsqlDbType dbType = (NpgsqlDbType)valueType;
+            switch (dbType)
             {
                 case NpgsqlDbType.Char:
                 case NpgsqlDbType.Text:

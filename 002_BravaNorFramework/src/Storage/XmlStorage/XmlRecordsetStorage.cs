@@ -106,7 +106,7 @@ namespace BravaNor.Framework.Storage.XmlStorage
         /// Keys are trimmed and upper-cased, and an empty alias falls back to the field name. Keys
         /// that are blank after trimming are skipped.
         /// </summary>
-        private bool TryNomalizeGivenOutputFieldNames(Dictionary<string /*FieldName*/, string /*OutputFieldName*/> listFieldOutputName,
+        private bool TryNormalizeGivenOutputFieldNames(Dictionary<string /*FieldName*/, string /*OutputFieldName*/> listFieldOutputName,
                                                        ref Dictionary<string, string> listGivenFieldOutputName)
         {
             listGivenFieldOutputName.Clear();
@@ -310,7 +310,7 @@ namespace BravaNor.Framework.Storage.XmlStorage
 
             //Normalize the output fields setting
             if (listGivenFieldOutputName == null ||
-                !this.TryNomalizeGivenOutputFieldNames(listGivenFieldOutputName, ref m_ListGivenFieldOutputName))
+                !this.TryNormalizeGivenOutputFieldNames(listGivenFieldOutputName, ref m_ListGivenFieldOutputName))
             {
                 // This is also thrown when the aliases could not be normalized, not only when the
                 // argument is null.

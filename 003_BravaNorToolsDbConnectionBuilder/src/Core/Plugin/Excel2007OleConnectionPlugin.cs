@@ -62,13 +62,13 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core.Plugin
             {
                 // The text is upper-cased, but IndexOf ignores case anyway, so the change does not
                 // affect matching.
-                string propexString = propValue.ToString().Trim().ToUpper();
+                string extendedProperties = propValue.ToString().Trim().ToUpper();
                 int foundIndex = -1;
                 // The first candidate found wins. "Excel 12.0 Xml" is checked first, and "Excel
                 // 12.0 " with its trailing space matches only when "Xml" does not.
                 for (int i = 0; i < dbFileVersion.Count; i++)
                 {
-                    if (propexString.IndexOf(dbFileVersion[i].PropertyVersion, StringComparison.OrdinalIgnoreCase) > -1)
+                    if (extendedProperties.IndexOf(dbFileVersion[i].PropertyVersion, StringComparison.OrdinalIgnoreCase) > -1)
                     {
                         foundIndex = i;
                         break;

@@ -58,7 +58,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core.Plugin
 
             if (builder.TryGetValue("Extended Properties", out propValue))
             {
-                string propexString = propValue.ToString().Trim().ToUpper();
+                string extendedProperties = propValue.ToString().Trim().ToUpper();
                 int foundIndex = -1;
                 // Several display versions share one property version. Excel 2002, 2000 and 97 all
                 // map to "Excel 8.0". So a saved "Excel 8.0" always reads back as the first of
@@ -67,7 +67,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core.Plugin
                 {
                     // The match is by substring. "Excel 5.0" is looked for before "Excel 4.0", and
                     // neither is contained in the other.
-                    if (propexString.IndexOf(dbFileVersion[i].PropertyVersion, StringComparison.OrdinalIgnoreCase) > -1)
+                    if (extendedProperties.IndexOf(dbFileVersion[i].PropertyVersion, StringComparison.OrdinalIgnoreCase) > -1)
                     {
                         foundIndex = i;
                         break;
