@@ -453,13 +453,13 @@ namespace BravaNor.GuiRunner.UI
                 case SetStyleDiffFileFormat.Excel2007:
                     // Excel and Excel2007 share one outputer. They differ only in the file name
                     // that GetDiffFileName prepares.
-                    setDiffOutputer = (ISetDiffOutputer)new DiffExcelOutputer();
+                    setDiffOutputer = new DiffExcelOutputer();
                     break;
                 case SetStyleDiffFileFormat.Excel:
-                    setDiffOutputer = (ISetDiffOutputer)new DiffExcelOutputer();
+                    setDiffOutputer = new DiffExcelOutputer();
                     break;
                 case SetStyleDiffFileFormat.Html:
-                    setDiffOutputer = (ISetDiffOutputer)new HtmlSetDiffOutputer();
+                    setDiffOutputer = new HtmlSetDiffOutputer();
                     break;
                 default:
                     // An unknown format yields null, and callers then return without writing a

@@ -290,7 +290,7 @@ namespace BravaNor.Framework.DbObject
         {
             int index = list.FindIndex(delegate(T item)
             {
-                object itemArg = item is RecordsetExecutionResult ? (object)(item as RecordsetExecutionResult).Argument : (item as ScalarExecutionResult).Argument;
+                StatementArgument itemArg = item is RecordsetExecutionResult ? (item as RecordsetExecutionResult).Argument : (item as ScalarExecutionResult).Argument;
                 return itemArg == arg;
             });
             if (index < 0)

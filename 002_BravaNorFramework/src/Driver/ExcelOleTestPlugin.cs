@@ -113,7 +113,7 @@ namespace BravaNor.Framework.Driver
 		/// </summary>
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
-			OleDbParameter p = (OleDbParameter)(object)param;
+			OleDbParameter p = (OleDbParameter)param;
 			if ((p.OleDbType == OleDbType.Date)
 				|| (p.OleDbType == OleDbType.DBDate)
 				|| (p.OleDbType == OleDbType.DBTimeStamp))

@@ -127,7 +127,7 @@ namespace BravaNor.Framework.Driver
 		/// </summary>
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
-			MySqlParameter p = (MySqlParameter)(object)param;
+			MySqlParameter p = (MySqlParameter)param;
 			if ((p.MySqlDbType == MySqlDbType.Date)
 				|| (p.MySqlDbType == MySqlDbType.DateTime)
 				|| (p.MySqlDbType == MySqlDbType.Timestamp)

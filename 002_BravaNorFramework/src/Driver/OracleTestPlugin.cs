@@ -99,7 +99,7 @@ namespace BravaNor.Framework.Driver
 		public bool IsRecordsetTypeParameter(DbParameter param)
 		{
 			if (param == null) return false;
-			return ((OracleParameter)(object)param).OracleType == OracleType.Cursor;
+			return ((OracleParameter)param).OracleType == OracleType.Cursor;
 		}
 
 		public DbConnection CreateConnection(string connString)
@@ -140,7 +140,7 @@ namespace BravaNor.Framework.Driver
 		/// </summary>
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
-			OracleParameter p = (OracleParameter)(object)param;
+			OracleParameter p = (OracleParameter)param;
 			if ((p.OracleType == OracleType.DateTime)
 				|| (p.OracleType == OracleType.Timestamp)
 				|| (p.OracleType == OracleType.TimestampLocal)

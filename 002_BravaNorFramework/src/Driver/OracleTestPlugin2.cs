@@ -124,7 +124,7 @@ namespace BravaNor.Framework.Driver
             // A null parameter counts as not a recordset. A non-Devart parameter throws on the
             // cast below.
             if (param == null) return false;
-            if (((OracleParameter)(object)param).OracleDbType == OracleDbType.Cursor) return true;
+            if (((OracleParameter)param).OracleDbType == OracleDbType.Cursor) return true;
             return false;
         }
 
@@ -183,7 +183,7 @@ namespace BravaNor.Framework.Driver
         /// </summary>
         public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
         {
-            OracleParameter p = (OracleParameter)(object)param;
+            OracleParameter p = (OracleParameter)param;
             if ((p.OracleDbType == OracleDbType.Date)
                 || (p.OracleDbType == OracleDbType.TimeStamp)
                 || (p.OracleDbType == OracleDbType.TimeStampLTZ)

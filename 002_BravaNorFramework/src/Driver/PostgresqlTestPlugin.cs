@@ -79,7 +79,7 @@ namespace BravaNor.Framework.Driver
 		public bool IsRecordsetTypeParameter(DbParameter param)
 		{
 			if (param == null) return false;
-			return ((NpgsqlParameter)(object)param).NpgsqlDbType == NpgsqlDbType.Refcursor;
+			return ((NpgsqlParameter)param).NpgsqlDbType == NpgsqlDbType.Refcursor;
 		}
 
 		/// <summary>
@@ -138,7 +138,7 @@ namespace BravaNor.Framework.Driver
 		/// </summary>
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
-			NpgsqlParameter p = (NpgsqlParameter)(object)param;
+			NpgsqlParameter p = (NpgsqlParameter)param;
 			if ((p.NpgsqlDbType == NpgsqlDbType.Date)
 				|| (p.NpgsqlDbType == NpgsqlDbType.Timestamp)
 				|| (p.NpgsqlDbType == NpgsqlDbType.TimestampTz))

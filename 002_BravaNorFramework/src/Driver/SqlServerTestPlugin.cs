@@ -121,7 +121,7 @@ namespace BravaNor.Framework.Driver
 		/// </summary>
 		public void AssignParameterValue(DbParameter param, string value, string dateTimeFormat)
 		{
-			SqlParameter p = (SqlParameter)(object)param;
+			SqlParameter p = (SqlParameter)param;
 			if ((p.SqlDbType == SqlDbType.DateTime)
 				|| (p.SqlDbType == SqlDbType.SmallDateTime)
 				|| (p.SqlDbType == SqlDbType.Date)

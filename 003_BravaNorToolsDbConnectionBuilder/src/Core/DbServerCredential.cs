@@ -21,7 +21,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core
             }
             else
             {
-                return this.DisplayVersion.ToString();
+                return this.DisplayVersion;
             }
         }
     }

@@ -102,7 +102,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 
         public int GetSpecificDbType(DbParameter dbParam)
         {
-            return (int)((OleDbParameter)(object)dbParam).OleDbType;
+            return (int)((OleDbParameter)dbParam).OleDbType;
         }
 
         public bool IsStringType(int valueType)

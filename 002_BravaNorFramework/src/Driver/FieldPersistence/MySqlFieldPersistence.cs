@@ -113,14 +113,14 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         /// </summary>
         public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
         {
-            MySqlDataReader mdr = (MySqlDataReader)(object)dataReader;
+            MySqlDataReader mdr = (MySqlDataReader)dataReader;
             object providerType = mdr.GetSchemaTable().Rows[columnIndex]["ProviderType"];
             return (providerType == null || providerType is DBNull) ? -1 : Convert.ToInt32(providerType);
         }
 
         public int GetSpecificDbType(DbParameter dbParam)
         {
-            return (int)((MySqlParameter)(object)dbParam).MySqlDbType;
+            return (int)((MySqlParameter)dbParam).MySqlDbType;
         }
 
         public bool IsStringType(int valueType)

@@ -142,7 +142,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         {
             // The reader must be an OracleDataReader, otherwise the cast throws
             // InvalidCastException.
-            OracleDataReader odr = (OracleDataReader)(object)dataReader;
+            OracleDataReader odr = (OracleDataReader)dataReader;
 
             string columnType = odr.GetDataTypeName(columnIndex);
             OracleType realType;
@@ -184,7 +184,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         /// </summary>
         public int GetSpecificDbType(DbParameter dbParam)
         {
-            OracleType specificDbType = ((OracleParameter)(object)dbParam).OracleType;
+            OracleType specificDbType = ((OracleParameter)dbParam).OracleType;
             return (int)(specificDbType);
         }
 

@@ -136,7 +136,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 
 		public int GetSpecificDbType(DbParameter dbParam)
 		{
-			return (int)((OracleParameter)(object)dbParam).OracleDbType;
+			return (int)((OracleParameter)dbParam).OracleDbType;
 		}
 
 		public bool IsStringType(int valueType)

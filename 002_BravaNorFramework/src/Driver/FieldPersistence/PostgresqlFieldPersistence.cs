@@ -152,7 +152,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         /// </summary>
         public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
         {
-            NpgsqlDataReader npgsqlReader = (NpgsqlDataReader)(object)dataReader;
+            NpgsqlDataReader npgsqlReader = (NpgsqlDataReader)dataReader;
             // Npgsql 4.1 gives the column's type through its schema (null when it has no mapping).
             NpgsqlDbType? columnDbType = npgsqlReader.GetColumnSchema()[columnIndex].NpgsqlDbType;
             return columnDbType.HasValue ? (int)columnDbType.Value : -1;
@@ -161,7 +161,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 
         public int GetSpecificDbType(DbParameter dbParam)
         {
-            NpgsqlDbType specificDbType = ((NpgsqlParameter)(object)dbParam).NpgsqlDbType;
+            NpgsqlDbType specificDbType = ((NpgsqlParameter)dbParam).NpgsqlDbType;
             return (int)(specificDbType);
         }
 

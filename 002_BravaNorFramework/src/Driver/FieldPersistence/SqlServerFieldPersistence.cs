@@ -95,7 +95,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 		/// </summary>
 		public int GetSpecificDbType(DbDataReader dataReader, int columnIndex)
 		{
-			string columnType = ((System.Data.SqlClient.SqlDataReader)(object)dataReader).GetDataTypeName(columnIndex);
+			string columnType = ((System.Data.SqlClient.SqlDataReader)dataReader).GetDataTypeName(columnIndex);
 			if (string.Equals(columnType, "numeric", StringComparison.OrdinalIgnoreCase))
 				return (int)SqlDbType.Decimal;
 			SqlDbType realType;
@@ -105,7 +105,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 
 		public int GetSpecificDbType(DbParameter dbParam)
 		{
-			return (int)((System.Data.SqlClient.SqlParameter)(object)dbParam).SqlDbType;
+			return (int)((System.Data.SqlClient.SqlParameter)dbParam).SqlDbType;
 		}
 
 		public bool IsStringType(int valueType)

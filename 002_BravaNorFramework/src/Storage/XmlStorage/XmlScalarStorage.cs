@@ -79,7 +79,7 @@ namespace BravaNor.Framework.Storage.XmlStorage
 
             this.m_ScalarValueText = this.m_DbTestPlugin
                             .FieldPersistenceService
-                            .ConvertToString(m_ScalarResult.Value, ((DbCmdScalarResult)this.m_ScalarResult).ValueType);
+                            .ConvertToString(m_ScalarResult.Value, this.m_ScalarResult.ValueType);
 
             m_DataRootElement = this.CreateResultsetDataElement(this.m_ScalarValueText);
 
