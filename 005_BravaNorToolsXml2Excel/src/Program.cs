@@ -69,9 +69,7 @@ Hint: Due to Excel 2003 and earlier version constraints:
 Usage:
   {0} XmlFileName ExcelFileName ";
 
-            string infoText = string.Format(info, PathHelper.GetAppFileNameWithoutPath());
-
-            return infoText;
+            return string.Format(info, PathHelper.GetAppFileNameWithoutPath());
         }
 
         private static void Main(string[] args)

@@ -311,9 +311,7 @@ namespace BravaNor.GuiRunner.UI
             // case and count all matter. For example, ["ID","Name"] against ["Name","ID"] gives
             // "ID\r\nName\r\n" against "Name\r\nID\r\n", which is false. Two empty lists compare
             // equal.
-            bool bEq = string.Equals(actualTextBuilder.ToString(), expectedTextBuilder.ToString(), StringComparison.Ordinal);
-
-            return bEq;
+            return string.Equals(actualTextBuilder.ToString(), expectedTextBuilder.ToString(), StringComparison.Ordinal);
         }
         /// <summary>
         /// 使版本差异工具条上的按钮可用或不可用

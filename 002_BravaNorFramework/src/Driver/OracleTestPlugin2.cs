@@ -107,8 +107,7 @@ namespace BravaNor.Framework.Driver
             cmd.CommandText = sql;
             // The cast assumes the scalar comes back as a DateTime. A different provider mapping
             // would throw InvalidCastException.
-            DateTime dBDateTime = (DateTime)cmd.ExecuteScalar();
-            return dBDateTime;
+            return (DateTime)cmd.ExecuteScalar();
         }
 
         public bool IsRecordsetTypeArgument(string argumentTypeText)

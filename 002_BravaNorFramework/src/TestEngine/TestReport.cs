@@ -41,8 +41,7 @@ namespace BravaNor.Framework.TestEngine
 		{
 			get
 			{
-				TimeSpan duration = this.EndTime.Subtract(this.StartTime);
-				return duration;
+				return this.EndTime.Subtract(this.StartTime);
 			}
 		}
 

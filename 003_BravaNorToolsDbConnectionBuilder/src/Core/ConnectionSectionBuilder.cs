@@ -16,8 +16,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core
             // quotes. For example, Extended Properties="Excel 8.0;HDR=YES" turns into Extended
             // Properties='Excel 8.0;HDR=YES'.
             connectionString = connectionString.Replace("&", "&amp;").Replace("<", "&lt;").Replace("\"", "'");
-            var retVal = string.Format(connectionSectionTemplate, connectionString, providerName);
-            return retVal;
+            return string.Format(connectionSectionTemplate, connectionString, providerName);
         }
 
         /// <summary>

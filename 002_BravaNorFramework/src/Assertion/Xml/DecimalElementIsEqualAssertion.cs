@@ -16,8 +16,7 @@ namespace BravaNor.Framework.Assertion.Xml
 		public override string ConvertExpectedToInterval(object expected)
 		{
 			string formatStr = "[{0},{1}]";
-			string intervalStr = String.Format(formatStr, expected.ToString(), expected.ToString());
-			return intervalStr;
+			return String.Format(formatStr, expected.ToString(), expected.ToString());
 		}
 	}
 }

@@ -14,8 +14,7 @@ namespace BravaNor.Framework.Assertion.Xml
         {
             // For example, 7 becomes "[7,max)". DecimalIsGreaterOrEqual reads only the low bound.
             string formatStr = "[{0},{1})";
-            string intervalStr = String.Format(formatStr, expected.ToString(), "max");
-            return intervalStr;
+            return String.Format(formatStr, expected.ToString(), "max");
         }
     }
 }

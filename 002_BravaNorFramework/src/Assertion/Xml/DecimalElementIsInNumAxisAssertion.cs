@@ -13,8 +13,7 @@ namespace BravaNor.Framework.Assertion.Xml
 		public override string ConvertExpectedToInterval(object expected)
 		{
 			// The expected value must already be interval text, such as "[1,10)".
-			string intervalStr = expected.ToString();
-			return intervalStr;
+			return expected.ToString();
 		}
 	}
 }

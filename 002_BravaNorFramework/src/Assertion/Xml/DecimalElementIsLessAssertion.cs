@@ -14,8 +14,7 @@ namespace BravaNor.Framework.Assertion.Xml
         {
             // For example, 7 becomes "(min,7)". DecimalIsLess reads only the high bound.
             string formatStr = "({0},{1})";
-            string intervalStr = String.Format(formatStr, "min", expected.ToString());
-            return intervalStr;
+            return String.Format(formatStr, "min", expected.ToString());
         }
     }
 }

@@ -28,8 +28,7 @@ namespace BravaNor.Framework.Assertion.Xml
                 countValueStr = expected.ToString();
             }
             string formatStr = "[{0},{1}]";
-            string intervalStr = String.Format(formatStr, countValueStr, countValueStr);
-            return intervalStr;
+            return String.Format(formatStr, countValueStr, countValueStr);
         }
     }
 }

@@ -22,8 +22,7 @@ namespace BravaNor.Framework.Assertion.Xml
                 string countValueStr = ((IEnumerable<XElement>)expected).Count().ToString();
                 return "[" + countValueStr + "," + countValueStr + "]";
             }
-            string intervalStr = expected.ToString();
-            return intervalStr;
+            return expected.ToString();
         }
     }
 }

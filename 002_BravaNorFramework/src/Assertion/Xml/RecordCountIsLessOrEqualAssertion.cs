@@ -29,8 +29,7 @@ namespace BravaNor.Framework.Assertion.Xml
             }
 
             string formatStr = "({0},{1}]";
-            string intervalStr = String.Format(formatStr, "min", countValueStr);
-            return intervalStr;
+            return String.Format(formatStr, "min", countValueStr);
         }
     }
 }

@@ -184,8 +184,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
         /// </summary>
         public int GetSpecificDbType(DbParameter dbParam)
         {
-            OracleType specificDbType = ((OracleParameter)dbParam).OracleType;
-            return (int)(specificDbType);
+            return (int)((OracleParameter)dbParam).OracleType;
         }
 
         /// <summary>

@@ -161,8 +161,7 @@ namespace BravaNor.Framework.Driver.FieldPersistence
 
         public int GetSpecificDbType(DbParameter dbParam)
         {
-            NpgsqlDbType specificDbType = ((NpgsqlParameter)dbParam).NpgsqlDbType;
-            return (int)(specificDbType);
+            return (int)((NpgsqlParameter)dbParam).NpgsqlDbType;
         }
 
         public int NumberTypeWhenParseLiteral { get { return (int)NpgsqlDbType.Numeric; } }

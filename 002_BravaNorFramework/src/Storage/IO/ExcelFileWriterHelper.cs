@@ -40,8 +40,7 @@ namespace BravaNor.Framework.Storage.IO
             }
             // Drops the trailing comma left by the loop.
             sbParts.Length = sbParts.Length - 1;
-            string strSQL = string.Format(strSQLTemplate, sbParts.ToString());
-            return strSQL;
+            return string.Format(strSQLTemplate, sbParts.ToString());
         }
 
         /// <summary>
@@ -58,8 +57,7 @@ namespace BravaNor.Framework.Storage.IO
                 sbParts.Append(" char(255),");
             }
             sbParts.Length = sbParts.Length - 1;
-            string strSQL = string.Format(strSQLTemplate, sbParts.ToString());
-            return strSQL;
+            return string.Format(strSQLTemplate, sbParts.ToString());
         }
 
         public static string GetConnectionString(string excelFileName, bool is2007Excel)

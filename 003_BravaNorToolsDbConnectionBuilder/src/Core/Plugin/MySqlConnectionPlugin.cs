@@ -92,8 +92,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.Core.Plugin
 
         public List<FileVersionPair> GetCandidateDbFileVersionPairs()
         {
-            var retValue = new List<FileVersionPair>();
-            return retValue;
+            return new List<FileVersionPair>();
         }
         #endregion
     }
