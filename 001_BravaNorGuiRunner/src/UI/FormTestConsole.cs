@@ -969,7 +969,7 @@ namespace BravaNor.GuiRunner.UI
             // runs off the UI thread, which is why FinalizeTestStatus marshals itself back.
             act.BeginInvoke((r) =>
             {
-                act.EndInvoke(r);//fix memory leak
+                act.EndInvoke(r);
                 FinalizeTestStatus(true);
             }, act);
         }

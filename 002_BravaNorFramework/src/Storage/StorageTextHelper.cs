@@ -35,7 +35,7 @@ namespace BravaNor.Framework.Storage
             }
 
 
-#region ForToday: always use CDATA for non-empty value
+#region Always use CDATA for non-empty value
 
             // The "|| true" makes this true for every non-empty value whatever its type, although
             // the type lookup still runs.

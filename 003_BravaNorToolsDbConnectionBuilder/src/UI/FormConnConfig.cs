@@ -208,8 +208,8 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
         {
             // init a default tabpage, so the ui looks like recommended beginning.
             tabControl1.SelectedIndex = 0;
-            // Both start at -1 so that the handler ignores the reset at 201 and the first real
-            // selection at 207 passes its duplicate guard.
+            // Both start at -1 so that the handler ignores the reset below and the first real
+            // selection, once the providers are loaded, passes its duplicate guard.
             m_SelectedPluginIndex = -1;
             comboBoxDbPlugins.SelectedIndex = -1;
 
@@ -427,7 +427,7 @@ namespace BravaNor.Tools.DbConnectionBuilder.UI
         /// </summary>
         private void comboBoxDbPlugins_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Fix bug: The SelectedIndexChanged event is raising twice.
+            // The SelectedIndexChanged event can be raised twice for one selection; the repeat is ignored.
             if (comboBoxDbPlugins.SelectedIndex == m_SelectedPluginIndex)
             {
                 return;

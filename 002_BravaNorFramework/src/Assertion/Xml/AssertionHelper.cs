@@ -400,7 +400,7 @@ namespace BravaNor.Framework.Assertion.Xml
         }
         #endregion
 
-        #region rename
+        #region Current version
         /// <summary>
         /// The actualPlugin parameter is not used by this check.
         /// </summary>
@@ -684,7 +684,7 @@ namespace BravaNor.Framework.Assertion.Xml
         }
         #endregion
 
-        #region rename
+        #region Current version
         /// <summary>
         /// The value is parsed with the data source's type, then checked against the high bound
         /// first and the low bound only if that passes. Parse failures count as out of range.
