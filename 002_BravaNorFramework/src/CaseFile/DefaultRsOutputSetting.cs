@@ -6,7 +6,7 @@ namespace BravaNor.Framework.CaseFile
     /// <summary>
     /// Equals long.MaxValue, the largest count a long can hold, used as the no-limit ceiling.
     /// </summary>
-    private const long MaxRecordCount = 9223372036854775807;
+    private const long MaxRecordCount = long.MaxValue;
 
     /// <summary>
     /// Nullable so an unset count can be told apart from an explicit value.
