@@ -30,40 +30,40 @@ namespace BravaNor.GuiRunner.ViewItems
             // "[GlobalSetting]" and "[Procs]" stay separate from the named kinds.
             string fmt = "{0}-{1}";
             string fmt2 = "[{0}]-{1}";
-            string strType = string.Empty;
+            string displayText = string.Empty;
             switch (this.Type)
             {
                 case CaseFileObjectType.DbConnection:
-                    strType = string.Format(fmt, "DB", this.Name);
+                    displayText = string.Format(fmt, "DB", this.Name);
                     break;
                 case CaseFileObjectType.PerfTest:
-                    strType = string.Format(fmt,"Perf", this.Name);
+                    displayText = string.Format(fmt,"Perf", this.Name);
                     break;
                 case CaseFileObjectType.UnitTest:
-                    strType = string.Format(fmt, "Unit", this.Name);
+                    displayText = string.Format(fmt, "Unit", this.Name);
                     break;
                 case CaseFileObjectType.Statement:
-                    strType = string.Format(fmt, "DbStmt", this.Name);
+                    displayText = string.Format(fmt, "DbStmt", this.Name);
                     break;
                 case CaseFileObjectType.GlabalSetting:
                     // The display text spells "GlobalSetting", while the enum member and the
                     // loader's entry name use the spelling "Glabal".
-                    strType = string.Format(fmt2, "GlobalSetting", this.Name);
+                    displayText = string.Format(fmt2, "GlobalSetting", this.Name);
                     break;
                 case CaseFileObjectType.ProcDeclarations:
-                    strType = string.Format(fmt2, "Procs", this.Name);
+                    displayText = string.Format(fmt2, "Procs", this.Name);
                     break;
                 case CaseFileObjectType.SqlDeclarations:
-                    strType = string.Format(fmt2, "Sqls", this.Name);
+                    displayText = string.Format(fmt2, "Sqls", this.Name);
                     break;
                 case CaseFileObjectType.EntireFile:
-                    strType = string.Format(fmt2, "EntireFile", this.Name);
+                    displayText = string.Format(fmt2, "EntireFile", this.Name);
                     break;
                 // Any type not listed here gets an empty string, which sorts first.
                 default:
                     break;
             }
-            return strType;
+            return displayText;
             
         }
     }

@@ -12,19 +12,19 @@ namespace BravaNor.Framework.CaseFile.Parser
     /// </summary>
     public class UnitTestCaseExtractor
     {
-        XElement dataSourceElement;
+        XElement unitTestsElement;
         XElement anyDatabaseTestElement;
         IEnumerable<IStatementDeclaration> stmtDeclarations;
         List<UnitTestCase> listTestCase = new List<UnitTestCase>();
 
         /// <summary>
-        /// anyDatabaseTestElement is the case file's root, dataSourceElement its unitTests element
+        /// anyDatabaseTestElement is the case file's root, unitTestsElement its unitTests element
         /// (may be null); each unitTest child becomes one case.
         /// </summary>
-        public UnitTestCaseExtractor(XElement anyDatabaseTestElement, XElement dataSourceElement, IEnumerable<IStatementDeclaration> stmtDeclarations)
+        public UnitTestCaseExtractor(XElement anyDatabaseTestElement, XElement unitTestsElement, IEnumerable<IStatementDeclaration> stmtDeclarations)
         {
             this.anyDatabaseTestElement = anyDatabaseTestElement;
-            this.dataSourceElement = dataSourceElement;
+            this.unitTestsElement = unitTestsElement;
             this.stmtDeclarations = stmtDeclarations;
             ListCase = listTestCase.AsReadOnly();
             Extract();
@@ -32,10 +32,10 @@ namespace BravaNor.Framework.CaseFile.Parser
 
         private void Extract()
         {
-            if (dataSourceElement == null)
+            if (unitTestsElement == null)
                 return;
             XElement globalSettingElement = anyDatabaseTestElement.Element("globalSetting");
-            foreach (XElement caseElement in dataSourceElement.Elements("unitTest"))
+            foreach (XElement caseElement in unitTestsElement.Elements("unitTest"))
             {
                 string caseName = CaseFileXmlHelper.RequiredAttribute(caseElement, "name");
                 XElement targetElement = caseElement.Element("targetResultset");
