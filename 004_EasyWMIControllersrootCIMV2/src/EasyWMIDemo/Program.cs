@@ -136,12 +136,22 @@ namespace EasyWMIDemo
         }
 
         /// <summary>
-        /// Only the first Win32_ComputerSystem entry is shown. There is no try block here, so a
-        /// null or empty list throws out of Main.
+        /// Only the first Win32_ComputerSystem entry is shown. A null or empty list is reported by
+        /// the catch, and the section is then skipped.
         /// </summary>
         private static void DisplayComputerDetails(IList<Win32_ComputerSystem> CS)
         {
-            Win32_ComputerSystem system = CS[0];
+            Win32_ComputerSystem system = null;
+            try
+            {
+                system = CS[0];
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Error retrieving information.");
+                Console.WriteLine("Message: " + e.Message);
+                return;
+            }
             SetupSection("Computer Info");
             Console.WriteLine("Computer Name:\t\t" + system.Name);
             Console.WriteLine("Logged In User:\t\t" + system.UserName);

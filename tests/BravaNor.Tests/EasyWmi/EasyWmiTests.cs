@@ -68,7 +68,7 @@ namespace BravaNor.Tests.EasyWmi
         [Fact]
         public void DemoPrintsTheInventoryOfTheRepository()
         {
-            string output = WithRepository(Cimv2(
+            string output = RunDemo(Cimv2(
                 Instance("Win32_ComputerSystem", P("Name", "string", "TESTBOX", true), P("UserName", "string", "tester"),
                     P("Manufacturer", "string", "Acme"), P("Model", "string", "M1"), P("TotalPhysicalMemory", "uint64", "8589934592")),
                 Instance("Win32_OperatingSystem", P("Caption", "string", "Test OS"), P("Version", "string", "6.1.7601")),
@@ -79,7 +79,34 @@ namespace BravaNor.Tests.EasyWmi
                 Disk("Win32_MappedLogicalDisk", "Z:", "10737418240", "1073741824"),
                 Instance("Win32_DiskDrive", P("DeviceID", "string", "\\\\.\\PHYSICALDRIVE0 ", true), P("Manufacturer", "string", "Disks Inc"),
                     P("Size", "uint64", "1073742336000"), P("Caption", "string", "Disk 0"), P("SerialNumber", "string", "D0")),
-                Cpu("CPU0", "131"), Cpu("CPU1", "131")), () =>
+                Cpu("CPU0", "131"), Cpu("CPU1", "131")));
+
+            foreach (string line in new[]
+            {
+                "Computer Name:\t\tTESTBOX", "RAM:\t\t\t8192 MB", "Name:\t\t\tTest OS", "BIOS 1.0", "    Build:\t\t42",
+                "Drive C:", "    Size:\t\t1024000 MB", "    Free Space:\t\t256000 MB (25%)",
+                "Drive D:", "    Free Space:\t\t1024 MB (50%)", "Drive Z:", "    Free Space:\t\t1024 MB (10%)",
+                "Drive: \\\\.\\PHYSICALDRIVE0", "    Size:\t\t1024000 MB", "Test CPU CPU1",
+                "    Family:\t\tAMD Athlon 64 Processor Family", "    Num Cores:\t\t2",
+            })
+                Assert.Contains(line + Environment.NewLine, output);
+            Assert.DoesNotContain("Error", output);
+        }
+
+        // A computer query that gives no entry is reported, and the demo goes on with the other sections.
+        [Fact]
+        public void DemoGoesOnWithoutAComputerEntry()
+        {
+            string output = RunDemo(Cimv2(Instance("Win32_OperatingSystem", P("Caption", "string", "Test OS"), P("Version", "string", "6.1.7601"))));
+
+            Assert.Contains("Error retrieving information." + Environment.NewLine, output);
+            Assert.Contains("Name:\t\t\tTest OS" + Environment.NewLine, output);
+            Assert.Contains("Processors" + Environment.NewLine, output);
+        }
+
+        private static string RunDemo(string namespaces)
+        {
+            return WithRepository(namespaces, () =>
             {
                 TextWriter stdout = Console.Out;
                 TextReader stdin = Console.In;
@@ -99,17 +126,6 @@ namespace BravaNor.Tests.EasyWmi
                 }
                 return writer.ToString();
             });
-
-            foreach (string line in new[]
-            {
-                "Computer Name:\t\tTESTBOX", "RAM:\t\t\t8192 MB", "Name:\t\t\tTest OS", "BIOS 1.0", "    Build:\t\t42",
-                "Drive C:", "    Size:\t\t1024000 MB", "    Free Space:\t\t256000 MB (25%)",
-                "Drive D:", "    Free Space:\t\t1024 MB (50%)", "Drive Z:", "    Free Space:\t\t1024 MB (10%)",
-                "Drive: \\\\.\\PHYSICALDRIVE0", "    Size:\t\t1024000 MB", "Test CPU CPU1",
-                "    Family:\t\tAMD Athlon 64 Processor Family", "    Num Cores:\t\t2",
-            })
-                Assert.Contains(line + Environment.NewLine, output);
-            Assert.DoesNotContain("Error", output);
         }
 
         [Fact]
