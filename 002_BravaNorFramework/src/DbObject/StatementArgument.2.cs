@@ -6,7 +6,7 @@ namespace BravaNor.Framework.DbObject
     /// <summary>
     /// Keeps a statement argument's name, direction, type and size, together with its XML element.
     /// </summary>
-    class StatementArgument
+    partial class StatementArgument
     {
         string _name;
         string _direction;

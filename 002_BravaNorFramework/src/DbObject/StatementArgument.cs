@@ -6,7 +6,7 @@ namespace BravaNor.Framework.DbObject
     /// Lets property grids expand the argument to edit its members.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class StatementArgument
+    public partial class StatementArgument
     {
         /// <summary>
         /// 参数名称
