@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using BravaNor.Framework.TestEngine;
 using Npgsql;
 using Xunit;
@@ -112,6 +113,23 @@ namespace BravaNor.Tests.TestEngine
             runners["same"].Run(CaseRunType.Normal, new StatusCollector());
             Assert.False(result.ExportedFlag);
             Assert.Equal(2, result.ListStatementResult.Count);
+        }
+
+        /// <summary>
+        /// A field list leaves the other fields (here ID) out, and an output name that is no XML
+        /// name ("the name") is stored under a generated valid one.
+        /// </summary>
+        [Fact]
+        public void FieldListLeavesOutTheOtherFieldsAndStoresAnInvalidOutputNameUnderAValidOne()
+        {
+            const string setting = "<outputSetting><field name='name' outputName='the name' /></outputSetting>";
+            string content = MySqlItems.Replace("outputArgument='RS' />", "outputArgument='RS'>" + setting + "</targetResultset>")
+                .Replace("outputArgument='RS'><inputArguments>", "outputArgument='RS'>" + setting + "<inputArguments>");
+            Dictionary<string, UnitTestRunner> runners = CaseRuns.RunUnitCases(CaseRuns.Load(content), CaseRunType.Normal);
+
+            Assert.Equal("same=Successful different=Failed", CaseRuns.States(runners));
+            XElement value = runners["same"].CaseExecuteResult.ListStatementResult[0].ListRecordsetExecutionResult[0].XElmtRecords[0].Elements().Single();
+            Assert.StartsWith("F", value.Name.LocalName);
         }
 
         [Fact]

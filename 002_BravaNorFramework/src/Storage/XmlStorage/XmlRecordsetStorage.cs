@@ -161,6 +161,7 @@ namespace BravaNor.Framework.Storage.XmlStorage
             var slice = from i in Enumerable.Range(0, reader.VisibleFieldCount)
                         let upperFieldName = reader.GetName(i).ToUpper()
                         let outputFieldName = this.GetActualFieldOutputUpperName(upperFieldName)
+                        where outputFieldName.Length > 0
                         let outputType = this.GetFieldType(outputFieldName)
 
                         let fieldValue1 = ReplaceNullWithPlaceholder(upperFieldName, reader.GetValue(i))
@@ -169,8 +170,6 @@ namespace BravaNor.Framework.Storage.XmlStorage
 
                         let fieldOutputValue = this.NeedUseCData(fieldValueText, outputType) ? (object)(new XCData(fieldValueText2))
                                                                                              : (object)fieldValueText2
-
-                        where outputFieldName.Length > 0
 
                         orderby outputFieldName
 
